@@ -1,0 +1,34 @@
+using UnityEngine;
+
+/// <summary>
+/// One-shot effect that removes itself after 1 second.
+/// </summary>
+public class EffectSkunk : EffectBase {
+	
+	public EffectSkunk()
+	{
+	}
+
+	public override void StartEffect() {
+
+        m_EffectType = EFFECT_TYPE.Effect_Skunk;
+        m_EffectName = "EffectSkunk";
+        StopEffect();
+		
+	}
+
+    public override void UpdateEffect()
+    {
+        // m_CurrentEffectTime reaching 1 second ends it.
+        if (m_CurrentEffectTime >= 1f)
+        {
+			Remove();
+        }
+        
+    }
+
+	public override void EndEffect()
+	{
+        Destroy(gameObject);
+	}
+}

@@ -1,0 +1,36 @@
+using UnityEngine;
+
+/// <summary>
+/// One-shot effect that removes itself after 1 second.
+/// </summary>
+public class EffectWolf : EffectBase {
+	
+	public EffectWolf()
+	{
+	}
+
+	public override void StartEffect() {
+		m_EffectType = EFFECT_TYPE.Effect_Wolf;
+		m_EffectName = "EffectWolf";
+		StopEffect();	
+
+	}
+
+    public override void UpdateEffect()
+    {
+       
+
+        
+        // m_CurrentEffectTime reaching 1 second ends it.
+        if (m_CurrentEffectTime >= 1f)
+        {
+			Remove();
+        }
+        
+    }
+
+	public override void EndEffect()
+	{
+        Destroy(gameObject);
+	}
+}

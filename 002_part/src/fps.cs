@@ -1,0 +1,37 @@
+using UnityEngine;
+using EasyMotion2D;
+
+public class fps : MonoBehaviour 
+{
+	private	BitmapFontTextRenderer	text;
+	private float 					time;
+	private int						c;
+	
+	void Start () 
+	{
+		text = GetComponent<BitmapFontTextRenderer>();
+		time = Time.realtimeSinceStartup;
+	}
+	
+	void Update()
+	{
+		c++;
+		
+		// Real time ignores Time.timeScale, so the counter keeps updating while paused. It shows
+		// frames counted in a window just over a second.
+		if (Time.realtimeSinceStartup - time > 1.0f)
+		{
+			if(EnemyManager.m_pInstance != null)
+			{
+				text.text = "FPS:"+c.ToString()+", LiveEnemy:" + EnemyManager.m_pInstance.m_AliveEnemyList.Count;
+			}
+			else
+			{
+				text.text = "FPS:"+c.ToString();
+			}
+			
+			time = Time.realtimeSinceStartup;
+			c = 0;
+		}
+	}
+}
