@@ -9,6 +9,8 @@ using UnityEngine;
 
 public delegate void EventResult(params string [] obj);
 
+public enum PAY_CHANNEL { PC_MM_WEAK, PC_WOSTORE, PC_LINK, PC_SINGLE_LINK, PC_EGAME_OFFLINE, UC, XIAOMI }
+
 /// <summary>
 /// Runs one SMS purchase at a time through the billing channel chosen in payChannel. It reports
 /// each result back through the callbacks given to BuyItemTrigger.

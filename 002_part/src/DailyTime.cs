@@ -21,6 +21,7 @@ public class DailyTime : MonoBehaviour
     public bool m_getInternetOver;
 
     public bool m_bDebug;
+    public string m_ServerTimeURL = "http://203.0.113.10/plugin/ServerTime.php";
 
     void Awake()
     {
@@ -35,7 +36,7 @@ public class DailyTime : MonoBehaviour
     
     IEnumerator Start()
     {
-		www = new WWW("http://203.0.113.10/plugin/ServerTime.php");
+		www = new WWW(m_ServerTimeURL);
         
         while (!www.isDone)
         {

@@ -74,6 +74,8 @@ public enum NPC_TYPE
     NPC_PEAS_BULLET,
 
     NPC_CHESTNUT,
+    NPC_CHICKEN,
+    NPC_DOCTOR,
 }
 
 //***************************NPC抓取状态****************************//

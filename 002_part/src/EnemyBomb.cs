@@ -115,7 +115,7 @@ public class EnemyBomb : EnemyBase {
         if (m_CurrentBattleInfo == null) return;
         // Only MSG_BATTLE messages are blocked in colour type 2; other message types still reach
         // ProcessMessage.
-        if (m_CurrentBattleInfo.m_MsgType == MSG_TYPE.MSG_BATTLE && m_CurrentColorType == 2)
+        if (m_CurrentBattleInfo.m_MsgType == MESSAGE_TYPE.MSG_BATTLE && m_CurrentColorType == 2)
         {
             Debug.Log("普通攻击无效");
             return;

@@ -90,7 +90,7 @@ public class EnemyFat : EnemyBase {
 		}
 
 		if(m_CurrentBattleInfo == null) return ;
-        if (m_CurrentBattleInfo.m_MsgType == MSG_TYPE.MSG_BATTLE)
+        if (m_CurrentBattleInfo.m_MsgType == MESSAGE_TYPE.MSG_BATTLE)
         {
             MsgBattle temp = (MsgBattle)m_CurrentBattleInfo;
             NPCBase attacker = temp.Attacker;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using EasyMotion2D;
-using TableInfo;
 
 /// <summary>
 /// Ranged enemy that fires two reusable bullets and spawns venom effects where a bullet hits.

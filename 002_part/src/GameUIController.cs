@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using EasyMotion2D;
 
 public class GameUIController : MonoBehaviour
 {

@@ -7,7 +7,7 @@ using EasyMotion2D;
 /// </summary>
 public class ItemChoose : MonoBehaviour 
 {
-    public ITEM_TYPE m_Type = ITEM_TYPE.ITEM_NONE;
+    public ITEM_TYPE m_Type = ITEM_TYPE.Item_None;
     public Sprite Item_Sprite = null;
     public BitmapFontTextRenderer ItemNum = null;
 

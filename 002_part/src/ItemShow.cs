@@ -6,7 +6,7 @@ using EasyMotion2D;
 /// </summary>
 public class ItemShow : MonoBehaviour 
 {
-    public ITEM_TYPE m_Type = ITEM_TYPE.ITEM_NONE;
+    public ITEM_TYPE m_Type = ITEM_TYPE.Item_None;
     public Sprite Bomb_Sprite = null;
     public Sprite Ice_Sprite = null;
     public Sprite Awake_Sprite = null;

@@ -105,7 +105,7 @@ public class ItemStateCarry : ItemStateBase
                         }
                         else if (ItemManager.m_pInstance.GetItemCount(m_Item.gameObject) > 1)
                         {
-                            GameObject temp = (GameObject)Instantiate(m_Item.gameObject, m_Item.transform.position, m_Item.transform.rotation);
+                            GameObject temp = (GameObject)GameObject.Instantiate(m_Item.gameObject, m_Item.transform.position, m_Item.transform.rotation);
                             ItemBase itemTemp = (ItemBase)temp.GetComponent("ItemBase");
                             itemTemp.ChangeState(ITEM_STATE.ITEM_DRAG);
                         }
@@ -131,7 +131,7 @@ public class ItemStateCarry : ItemStateBase
                             }
                             else if (ItemManager.m_pInstance.GetItemCount(m_Item.gameObject) > 1)
                             {
-                                GameObject temp = (GameObject)Instantiate(m_Item.gameObject, m_Item.transform.position, m_Item.transform.rotation);
+                                GameObject temp = (GameObject)GameObject.Instantiate(m_Item.gameObject, m_Item.transform.position, m_Item.transform.rotation);
                                 ItemBase itemTemp = (ItemBase)temp.GetComponent("ItemBase");
                                 itemTemp.ChangeState(ITEM_STATE.ITEM_TRIGGER);
                             }

@@ -108,7 +108,7 @@ public class ItemStateDrag : ItemStateBase
             }
             else
             {
-                Destroy(m_Item.gameObject);
+                GameObject.Destroy(m_Item.gameObject);
             }
         }
     }

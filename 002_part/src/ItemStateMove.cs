@@ -59,7 +59,7 @@ public class ItemStateMove : ItemStateBase
                 //探测模板物体
                 if (ItemManager.m_pInstance.GetItemCount(m_Item.gameObject) > 1 && !ItemManager.m_pInstance.CheckIsTemplateItem(m_Item.gameObject))
                 {
-                    Destroy(m_Item.gameObject);
+                    GameObject.Destroy(m_Item.gameObject);
                 }
                 else
                 {

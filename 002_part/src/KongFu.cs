@@ -1,6 +1,5 @@
 using UnityEngine;
 using EasyMotion2D;
-using TableInfo;
 
 public class KongFu : EnemyBase
 {

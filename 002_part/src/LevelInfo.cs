@@ -89,7 +89,7 @@ public class LevelLogicInfo
 		m_SpawnNumList = new List<int>();
 	}
 	
-	public void StartWave(int enemyNumber)
+	public void StartWave(float enemyNumber)
 	{
 		if (currentSpawnWave >= m_SpawnInfo.Length)
         {
@@ -108,7 +108,7 @@ public class LevelLogicInfo
 		currentWaveEnemyIndex = 0;
 		currentWaveEnemyWaitTime = 0;
 		
-		m_SpawnInfo[currentSpawnWave] = new SpawnInfo(enemyNumber);
+		m_SpawnInfo[currentSpawnWave] = new SpawnInfo((int)enemyNumber);
 
 		// Clearing the column pool means LineRefresh columns are only drawn without repeats within
 		// one wave.
@@ -226,9 +226,9 @@ public class LevelLogicInfo
 		}
     }
 	
-	public void Wait(int addTime)
+	public void Wait(float addTime)
 	{
-		currentWaveEnemyWaitTime += addTime;
+		currentWaveEnemyWaitTime += (int)addTime;
 	}
 	
 	public void EndWave()

@@ -2,14 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using LitJson;
 public partial class LevelStaticData{
-	Dictionary<int, LevelLogicInfo> m_LevelLogicMap;
-	/// <summary>
-	/// These initializers run when the object is built and read three entries of
-	/// MMGlobal.LevelTopHigh, so that array must already hold at least three heights by then.
-	/// </summary>
-	int topY1 = MMGlobal.LevelTopHigh[0];
-	int topY2 = MMGlobal.LevelTopHigh[1];
-	int topY3 = MMGlobal.LevelTopHigh[2];
 
 	void Spawn_3_1()
 	{

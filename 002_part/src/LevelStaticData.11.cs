@@ -2,15 +2,6 @@ using System.Collections.Generic;
 
 public partial class LevelStaticData
 {
-    /// <summary>
-    /// Holds every level by its m_LevelID. It must be created before any Spawn_ method runs.
-    /// Dictionary.Add throws on a repeated key, so IDs 40, 41 and 42 must not be used by any other
-    /// level.
-    /// </summary>
-    private Dictionary<int, LevelLogicInfo> m_LevelLogicMap;
-
-    private int topY1;
-    private int topY2;
 
     /// <summary>
     /// Builds level 40: five waves on lanes 0 to 7. Offsets such as topY1 - 60 and topY1 - 100

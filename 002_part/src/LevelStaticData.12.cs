@@ -5,18 +5,6 @@ using LitJson;
 public partial class LevelStaticData
 {
     /// <summary>
-    /// Map from level ID to its finished layout. It must be created before any Spawn_ method runs,
-    /// because each one ends by adding to it.
-    /// </summary>
-    private Dictionary<int, LevelLogicInfo> m_LevelLogicMap;
-    /// <summary>
-    /// Spawn heights shared by every level in this partial class. Editing one moves every enemy
-    /// placed from it, including the offset heights, such as topY1 - 60 = 295.
-    /// </summary>
-    int topY1 = 355;
-    int topY2 = 250;
-    int topY3 = 180;
-    /// <summary>
     /// Builds level 43: five waves, registered under m_LevelID. The constructor argument 5 matches
     /// the five StartWave/EndWave pairs below. Keep the two in step when adding or removing a wave.
     /// </summary>

@@ -3,19 +3,6 @@ using UnityEngine;
 
 public partial class LevelStaticData
 {                         
-    /// <summary>
-    /// Holds one entry per level ID. Because Dictionary.Add throws on a duplicate key, each Spawn
-    /// method must be called at most once per map, and no two methods may use the same m_LevelID.
-    /// </summary>
-    Dictionary<int,LevelLogicInfo>                  m_LevelLogicMap;
-
-    /// <summary>
-    /// topY1 and topY2 are the base heights every enemy below is placed at or offset from. They are
-    /// not assigned in this file. C# fields default to zero, so they must be set before any Spawn
-    /// method runs, or every enemy starts at height 0 and the negative offsets below go under it.
-    /// </summary>
-    int topY1;
-    int topY2;  
 
     /// <summary>
     /// Level 46 has four waves of bombs paired with nunchuck and queenfighter enemies, mostly in

@@ -3,20 +3,6 @@ using UnityEngine;
 using LitJson;
 
 public partial class LevelStaticData{
-	/// <summary>
-	/// Finished levels keyed by m_LevelID. Dictionary.Add throws on a duplicate key, so each Spawn
-	/// method may run only once per map, and the IDs 51 to 55 used below must stay unique.
-	/// </summary>
-	private Dictionary<int ,LevelLogicInfo> m_LevelLogicMap;
-
-	//关卡配置
-	private int topY1;
-	/// <summary>
-	/// Second spawn height. Heights below are written as offsets from topY1 or topY2, such as topY1
-	/// - 40, so changing these base values moves every derived row with them.
-	/// </summary>
-	private int topY2;
-	private int topY3;
 
 	#region 第四世界 大自然 Boss:Mr Nature
 	/// <summary>

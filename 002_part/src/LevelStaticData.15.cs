@@ -5,17 +5,6 @@ using System.Collections.Generic;
 public partial class LevelStaticData{
 
 
-	/// <summary>
-	/// Holds every built stage, keyed by m_LevelID. Dictionary.Add throws on a duplicate key, so
-	/// each builder may run only once per map and no two stages may share an ID.
-	/// </summary>
-	Dictionary<int, LevelLogicInfo> m_LevelLogicMap;
-	/// <summary>
-	/// Base row offsets that every spawn height below is derived from. Changing either one moves
-	/// every enemy that uses it, across all five stages.
-	/// </summary>
-	int topY1 = 24;
-	int topY2 = 46;
 	#region  world 4
 		/// <summary>
 		/// Builds stage 4-8 and stores it under level 56. The five builders here use IDs 56 to 60

@@ -4,10 +4,6 @@ using LitJson;
 
 public partial class LevelStaticData
 {
-    private Dictionary<int, LevelLogicInfo> m_LevelLogicMap;
-    
-    private int topY1;
-    private int topY2;
     
     /// <summary>
     /// Builds stage 61 as five waves. The constructor argument 5 matches the five StartWave/EndWave

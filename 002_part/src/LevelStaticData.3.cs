@@ -4,21 +4,6 @@ using LitJson;
 
 public partial class LevelStaticData 
 {
-	/// <summary>
-	/// Keyed by m_LevelID, so each stage number may be stored once; Dictionary.Add throws
-	/// ArgumentException on a repeated key, which would abort the rest of InitLevelInfo.
-	/// </summary>
-	private Dictionary<int, LevelLogicInfo> m_LevelLogicMap = new Dictionary<int, LevelLogicInfo>();
-
-    /// <summary>
-    /// Row value passed as the second argument of AddEnemy; every wave in these stages uses either
-    /// this row or topY2.
-    /// </summary>
-    int topY1 = 2; //中上层
-    /// <summary>
-    /// Higher row than topY1; stages 1 to 4 never use it, and it first appears in stage 5.
-    /// </summary>
-    int topY2 = 4; //上层
     
     /// <summary>
     /// Builds every stage in call order; each Spawn method adds one entry to m_LevelLogicMap, so

@@ -4,20 +4,6 @@ using System.Collections.Generic;
 public partial class LevelStaticData
 {
     /// <summary>
-    /// Every Spawn_1_N method adds to this map, so it must be created before any of them runs;
-    /// while it is still null, the Add at the end of each method throws. Dictionary.Add also throws
-    /// on a duplicate key, so each level ID can be filed only once.
-    /// </summary>
-    Dictionary<int, LevelLogicInfo> m_LevelLogicMap = null;
-
-    /// <summary>
-    /// The two spawn heights used by every level below. They are read when each AddEnemy call runs,
-    /// so they must be set before the Spawn_1_N methods are called; otherwise every enemy gets the
-    /// int default of 0.
-    /// </summary>
-    int topY1;
-    int topY2;
-    /// <summary>
     /// Builds level 8: seven waves, no boss. Throughout this file, the constructor argument equals
     /// the number of StartWave/EndWave pairs, and each StartWave argument equals the number of
     /// enemies added before its EndWave. If you add or remove a spawn, update both counts to match.

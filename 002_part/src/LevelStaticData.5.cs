@@ -3,18 +3,6 @@ using System.Collections.Generic;
 
 public partial class LevelStaticData
 {
-	/// <summary>
-	/// Keyed by m_LevelID. Dictionary.Add throws ArgumentException on a duplicate key, so each
-	/// Spawn method may run only once, and no two of them may share an m_LevelID.
-	/// </summary>
-	Dictionary<int,LevelLogicInfo> m_LevelLogicMap = new Dictionary<int, LevelLogicInfo>();
-	/// <summary>
-	/// Row heights shared by every stage. Some waves offset from them, e.g. topY1 - 60 = 300, topY1
-	/// - 140 = 220, topY2 - 70 = 145. Changing a base value shifts all of those rows too.
-	/// </summary>
-	int topY1 = 360;
-	int topY2 = 215;
-	int topY3 = 160;
 
 	/// <summary>
 	/// Builds stage 14: six waves, stored under ID 14. In every stage here, the LevelLogicInfo

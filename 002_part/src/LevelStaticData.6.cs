@@ -3,14 +3,6 @@ using System.Collections.Generic;
 public partial class LevelStaticData
 {
 
- 	/// <summary>
- 	/// Keys are level IDs. Dictionary.Add throws ArgumentException if a key is already present, so
- 	/// each Spawn_2_x method can run only once against the same map, and no two stages may share an
- 	/// m_LevelID.
- 	/// </summary>
- 	private Dictionary<int, LevelLogicInfo> m_LevelLogicMap;
-    private int topY1;
-    private int topY2;
     
 
     /// <summary>

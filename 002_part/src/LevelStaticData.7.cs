@@ -5,17 +5,8 @@ using System.Collections.Generic;
 /// Holds the wave scripts for three stages, each registered in m_LevelLogicMap under its level
 /// number.
 /// </summary>
-public class LevelStaticData
+public partial class LevelStaticData
 {   
-    /// <summary>
-    /// Must be created before any Spawn method runs, because each one ends by adding to it.
-    /// Dictionary.Add throws on a duplicate key, so every stage must use a level ID no other stage
-    /// registers.
-    /// </summary>
-    private Dictionary<int, LevelLogicInfo> m_LevelLogicMap = null;
-
-    private int topY1;  // 上边缘敌人出现的纵坐标
-    private int topY2;
 
     /// <summary>
     /// Builds level 23 from six waves. Each wave is opened by StartWave and closed by EndWave, and

@@ -2,13 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 public partial class LevelStaticData
 {
-    Dictionary<int, LevelLogicInfo> m_LevelLogicMap = new Dictionary<int, LevelLogicInfo>();
-    /// <summary>
-    /// Every spawn height in these stages is written as an offset below topY1, for example topY1 -
-    /// 40 or topY1 - 140. Changing this one value moves every enemy in all three stages up or down
-    /// together, and keeps the spacing between rows.
-    /// </summary>
-    int topY1;
     /// <summary>
     /// Builds stage 26 from six waves. Each wave opens with StartWave and closes with EndWave.
     /// Inside a wave, enemies queued between two Wait calls form one group, and the Wait calls

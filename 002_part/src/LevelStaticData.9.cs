@@ -3,15 +3,6 @@ using System.Collections.Generic;
 
 public partial class LevelStaticData
 {
-	Dictionary<int, LevelLogicInfo> m_LevelLogicMap;
-    
-    /// <summary>
-    /// Field initializers run before any constructor body, so these heights are fixed from
-    /// GameTools.TopPosY once, when the object is created. topY2 is always 70 above topY1; for
-    /// example, if TopPosY were 100, topY1 would be 170 and topY2 240.
-    /// </summary>
-    int topY1 = GameTools.TopPosY + 70;
-    int topY2 = GameTools.TopPosY + 140;
 
 
     #region Area 2 关卡

@@ -1,15 +1,7 @@
 using System.Collections.Generic;
-using TorviZa.Scripts.ActorsDefines;
 
 public partial class LevelStaticData
 {
-    private Dictionary<int, LevelLogicInfo> m_LevelLogicMap;
-    /// <summary>
-    /// Base spawn heights. Every position below is an offset from one of them, so changing either
-    /// one moves every enemy placed from it in all three stages.
-    /// </summary>
-    private int topY1;
-    private int topY2;
     /// <summary>
     /// Builds the spawn schedule for stage ID 37 and registers it in m_LevelLogicMap, which must
     /// already exist. topY1 and topY2 are read as they are at call time, so they must be set before

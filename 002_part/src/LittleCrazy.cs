@@ -1,6 +1,5 @@
 using UnityEngine;
 using EasyMotion2D;
-using TableInfo;
 
 /// <summary>
 /// Fast, fragile melee enemy with no drop table set here.

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using UMeng;
 
 /// <summary>
 /// Empty behaviour that only brings in the UMeng namespace.

@@ -1,7 +1,5 @@
 using UnityEngine;
 using EasyMotion2D;
-using TableInfo;
-using Engine;
 
 /// <summary>
 /// Digger that swaps between moving and hiding every five seconds.
