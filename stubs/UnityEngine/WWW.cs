@@ -9,6 +9,9 @@ namespace UnityEngine
 	public class WWW
 	{
 		static readonly HttpClient s_Client = new HttpClient();
+		static int s_InFlight;
+		/// <summary>Requests not yet answered (stand-in API: a host paces its frames to real time while any is).</summary>
+		public static int InFlight { get { return s_InFlight; } }
 
 		readonly string m_Url;
 		volatile bool m_IsDone;
@@ -18,6 +21,7 @@ namespace UnityEngine
 		public WWW(string url)
 		{
 			m_Url = url;
+			System.Threading.Interlocked.Increment(ref s_InFlight);
 			Task.Run(Fetch);
 		}
 
@@ -38,6 +42,7 @@ namespace UnityEngine
 				m_Text = "";
 			}
 			m_IsDone = true;
+			System.Threading.Interlocked.Decrement(ref s_InFlight);
 		}
 
 		public bool isDone { get { return m_IsDone; } }
