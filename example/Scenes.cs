@@ -27,7 +27,7 @@ public partial class GameHost
 
 	Dictionary<string, Obj[]> Scenes()
 	{
-		return new Dictionary<string, Obj[]>
+		Dictionary<string, Obj[]> d = new Dictionary<string, Obj[]>
 		{
 			// The first scene: the persistent managers, the logo and the login steps.
 			["Logo"] = new[]
@@ -49,19 +49,55 @@ public partial class GameHost
 			["MainMenu"] = Common(O(typeof(MainMenuUIController), "UIController"), O(typeof(NPCMainMenuController)), O(typeof(LoginUIController), "LoginUIController")),
 			["Story"] = Common(O(typeof(Story))),
 		};
+		MenuScenes(d);
+		LevelScenes(d);
+		ModeScenes(d);
+		return d;
 	}
 
-	/// <summary>Length of an inspector array the art fills, and how each element is made (null: a blank placeholder).</summary>
-	static int Length(Type owner, string field, out Func<int, UnityEngine.Object> make)
+	/// <summary>Scenes by job group, each in its own file (Scenes.*.cs).</summary>
+	partial void MenuScenes(Dictionary<string, Obj[]> scenes);
+	partial void LevelScenes(Dictionary<string, Obj[]> scenes);
+	partial void ModeScenes(Dictionary<string, Obj[]> scenes);
+
+	/// <summary>How an inspector field is filled when the default (a blank placeholder; arrays of 12) is not what the scene holds.</summary>
+	public class Field
 	{
-		make = null;
-		if (owner == typeof(LogoController) && field == "m_Logos") return 0;
-		return 12;
+		public int Length = 12;
+		/// <summary>Makes element i (-1 for a single field); null: a blank placeholder.</summary>
+		public Func<int, UnityEngine.Object> Make;
 	}
 
-	/// <summary>A single inspector field that must carry one of the game's classes.</summary>
-	static void Prefab(Type owner, string field, out Func<int, UnityEngine.Object> make)
+	Dictionary<string, Field> m_Fields;
+
+	/// <summary>Fields keyed "Owner.field".</summary>
+	Dictionary<string, Field> Fields()
 	{
-		make = null;
+		if (m_Fields != null) return m_Fields;
+		m_Fields = new Dictionary<string, Field>
+		{
+			["LogoController.m_Logos"] = new Field { Length = 0 },
+		};
+		MenuFields(m_Fields);
+		LevelFields(m_Fields);
+		ModeFields(m_Fields);
+		return m_Fields;
+	}
+
+	partial void MenuFields(Dictionary<string, Field> fields);
+	partial void LevelFields(Dictionary<string, Field> fields);
+	partial void ModeFields(Dictionary<string, Field> fields);
+
+	int Length(Type owner, string field, out Func<int, UnityEngine.Object> make)
+	{
+		Field f;
+		Fields().TryGetValue(owner.Name + "." + field, out f);
+		make = f == null ? null : f.Make;
+		return f == null ? 12 : f.Length;
+	}
+
+	void Prefab(Type owner, string field, out Func<int, UnityEngine.Object> make)
+	{
+		int n = Length(owner, field, out make);
 	}
 }
