@@ -12,6 +12,7 @@ using EasyMotion2D;
 public partial class GameHost
 {
 	public const float Frame = 1f / 30f;
+	/// <summary>DailyTime's date URL: the time-server stand-in unless set before Boot.</summary>
 	public string ServerTimeUrl;
 	readonly HashSet<GameObject> m_Persistent = new HashSet<GameObject>();
 	readonly List<MonoBehaviour> m_Built = new List<MonoBehaviour>();
@@ -21,7 +22,7 @@ public partial class GameHost
 	{
 		EngineHost.Reset();
 		PlayerPrefs.Reload();
-		ServerTimeUrl = ServerTime.Start() + "plugin/ServerTime.php";
+		if (ServerTimeUrl == null) ServerTimeUrl = ServerTime.Start() + "plugin/ServerTime.php";
 		EngineHost.LoadLevelHook = BuildScene;
 		EngineHost.LoadLevel(FirstScene);
 		Wait(seconds);
@@ -47,6 +48,7 @@ public partial class GameHost
 			{
 				case "scene": Application.LoadLevel(a[1]); Wait(3 * Frame); break;
 				case "press": Press(a[1], a.Length > 2 ? string.Join(" ", a.Skip(2)) : null); Wait(Frame); break;
+				case "click": GUI.Click(string.Join(" ", a.Skip(1))); Wait(Frame); break;
 				case "tap": Tap(new Vector3(F(a[1]), F(a[2]), 0)); break;
 				case "drag": Drag(new Vector3(F(a[1]), F(a[2]), 0), new Vector3(F(a[3]), F(a[4]), 0)); break;
 				case "wait": Wait(F(a[1])); break;
@@ -66,7 +68,7 @@ public partial class GameHost
 	public bool Press(string method, string arg)
 	{
 		GameObject target = EngineHost.SceneObjects()
-			.OrderBy(g => m_Persistent.Contains(g))
+			.OrderBy(g => m_Persistent.Contains(g.transform.root.gameObject))
 			.FirstOrDefault(g => g.GetComponents<MonoBehaviour>().Any(mb => HasMethod(mb.GetType(), method)));
 		if (target == null) { Console.WriteLine("error: no handler " + method + " in scene " + Application.loadedLevelName); return false; }
 		Console.WriteLine("press " + target.name + "." + method + (arg == null ? "" : "(" + arg + ")"));
@@ -109,7 +111,10 @@ public partial class GameHost
 			+ "\nlevel: current " + d.m_CurrentSelectLevel + " final " + d.m_FinalLevel
 			+ "\nlevel states: " + (d.m_LevelState == null ? "" : string.Join(" ", d.m_LevelState))
 			+ "\nequipped: " + (d.m_EquipNPCs == null ? "" : string.Join(",", d.m_EquipNPCs.Select(n => n.type)))
-			+ " | " + (d.m_Equipments == null ? "" : string.Join(",", d.m_Equipments.Select(e => e.type)));
+			+ " | " + (d.m_Equipments == null ? "" : string.Join(",", d.m_Equipments.Select(e => e.type)))
+			+ "\naudio: music " + (d.m_bMusicOn ? "on" : "off") + " sound " + (d.m_bSoundOn ? "on" : "off")
+			+ (AudioManager.m_pIns == null ? "" : " (volumes " + AudioManager.m_pIns.m_MusicVolume + "/" + AudioManager.m_pIns.m_SoundVolume + ")")
+			+ FieldState();
 	}
 
 	// ---- scenes ----

@@ -1,5 +1,5 @@
 // The start: boots the game's first scene on the engine stand-in, then reads commands, one a line:
-// scene NAME | press METHOD [ARG] | tap X Y | drag X1 Y1 X2 Y2 | wait SECONDS | state | quit
+// scene NAME | press METHOD [ARG] | click CAPTION | tap X Y | drag X1 Y1 X2 Y2 | wait SECONDS | state | quit
 using System;
 
 public static class Program

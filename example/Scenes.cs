@@ -37,7 +37,7 @@ public partial class GameHost
 				Persistent(typeof(DailyTime), go => go.GetComponent<DailyTime>().m_ServerTimeURL = ServerTimeUrl),
 				Persistent(typeof(SMSIAPManager)),
 				Persistent(typeof(QiHuSDKManager)),
-				Persistent(typeof(QiHuSDKUIController)),
+				Persistent(typeof(QiHuSDKUIController), go => go.GetComponent<QiHuSDKUIController>().showTestGUI = true),
 				Persistent(typeof(UmengManager)),
 				Persistent(typeof(AudioManager)),
 				Persistent(typeof(DailyLoginPlugin)),
@@ -46,8 +46,8 @@ public partial class GameHost
 				O(typeof(GameLoadingTemp)),
 			},
 			["LoaderScene"] = Common(O(typeof(LoaderSceneUIController), "UIController"), O(typeof(LoaderSceneTest))),
-			["MainMenu"] = Common(O(typeof(MainMenuUIController), "UIController"), O(typeof(NPCMainMenuController)), O(typeof(LoginUIController), "LoginUIController")),
-			["Story"] = Common(O(typeof(Story))),
+			["MainMenu"] = MainMenuScene(),
+			["Story"] = StoryScene(),
 		};
 		MenuScenes(d);
 		LevelScenes(d);

@@ -163,6 +163,14 @@ public class BettingUIController : MonoBehaviour
 		}
 	}
 	
+	// Sent by LevelBtn before it opens PlayAgainPanel or NotEnoughPanel; Invoke_Sure takes this cost.
+	public void SetBettingLevelCost(int cost)
+	{
+		m_BettingLevelCost = cost;
+		PlayAgainGoldText.Text = "" + m_BettingLevelCost;
+		NotEnoughGoldText.Text = "" + m_BettingLevelCost;
+	}
+	
 	public void Invoke_NotEnoughMoney_Back()
 	{
 		if(BettingManager.m_pInstance.m_bGameOver == true)

@@ -14,7 +14,7 @@ public class LoaderSceneUIController : MonoBehaviour {
 	}
 
 	void Start () {
-		
+		if (Application.loadedLevelName == "LoaderScene") StartLoad(GameRunningData.m_pIns.m_WillBeLoadSceneName);
 	}	
 	
 	

@@ -69,12 +69,11 @@ public class QiHuSDKUIController : MonoBehaviour
 
     public void ShowLoginButton()
     {
-        // Does nothing when no object carries this tag; SendMessage reaches only the found object,
-        // and Unity logs an error if no receiver method exists there.
+        // Does nothing when no object carries this tag; SendMessage reaches only the found object.
         GameObject go = GameObject.FindWithTag("LoginUIController");
 
         if (go != null)
-            go.SendMessage("ShowLoginButton");
+            go.SendMessage("ShowBtn");
     }
 
     // Update is called once per frame

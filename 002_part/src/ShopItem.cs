@@ -20,8 +20,8 @@ public class ShopItem:MonoBehaviour {
 
 		// Once ads are removed, the blank variant is shown. Animation names are the item name plus
 		// "OnSell" or "Selling".
-		if (OnsellItemName == "RemoveAD" && GameRunningData.m_pIns.m_AlreadyRemoveAD) {
-			OnsellItemName = "RemoveADBlank";
+		if (OnsellItemName == "ZombieRemoveAD" && GameRunningData.m_pIns.m_AlreadyRemoveAD) {
+			OnsellItemName = "ZombieRemoveADBlank";
 		}
 
 		OnSellItemAnimation.StopAll ();
@@ -90,9 +90,9 @@ public class ShopItem:MonoBehaviour {
 
 					SoundController.m_pIns.PlaySoundByName("YX001");
 					GameObject uiController = GameObject.FindWithTag("ShopUIController");
-					// The blank variant is still reported under the name "RemoveAD".
-					if(OnsellItemName == "RemoveADBlank"){
-						uiController.SendMessage("ChangeOnSellItem",("RemoveAD"));
+					// The blank variant is still reported under the name "ZombieRemoveAD".
+					if(OnsellItemName == "ZombieRemoveADBlank"){
+						uiController.SendMessage("ChangeOnSellItem",("ZombieRemoveAD"));
 					}else{
 						uiController.SendMessage("ChangeOnSellItem",(OnsellItemName));
 					}

@@ -76,9 +76,9 @@ public class ShopItemFence:MonoBehaviour {
 					SoundController.m_pIns.PlaySoundByName("YX001");
 					GameObject uiController = GameObject.FindWithTag("ShopUIController");
 					
-					// Any type above 2 is reported as "Fence2", while the art stays blank.
+					// Any type above 2 is reported as "ZombieFence2", while the art stays blank.
 					if(GameRunningData.m_pIns.m_FenceType > 2 ){
-						uiController.SendMessage("ChangeOnSellItem",("Fence2"));
+						uiController.SendMessage("ChangeOnSellItem",("ZombieFence2"));
 					}else
 					{
 						uiController.SendMessage("ChangeOnSellItem",(OnsellItemName));	

@@ -75,9 +75,7 @@ public class ShopItemLaucher:MonoBehaviour {
 				if(hit.collider.gameObject == this.gameObject)
 				{
 					SoundController.m_pIns.PlaySoundByName("YX001");
-					// This tile reports to the object tagged "UIController", where the other shop
-					// tiles use "ShopUIController".
-					GameObject uiController = GameObject.FindWithTag("UIController");
+					GameObject uiController = GameObject.FindWithTag("ShopUIController");
 
 					// Any type above 2 is reported as "Launcher2", while the art stays blank.
 					if(GameRunningData.m_pIns.m_LauncherType > 2 ){

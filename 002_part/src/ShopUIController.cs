@@ -239,14 +239,14 @@ public class ShopUIController : MonoBehaviour
 			changeEquipment("root2", NoneSprite);
 			changeDialog(SpriteItemWindText);
 		}
-		else if(name == "ZombieLauncher")
+		else if(name == "Launcher")
 		{
 			OnSellItemText.text = string.Empty;
 			changeEquipment("root1", SpriteItemLauncherCrystal);
 			changeEquipment("root2", SpriteItemLauncherCrystal2);
 			changeDialog(SpriteItemLauncherCrystalText);
 		}
-		else if(name == "ZombieLauncher2")
+		else if(name == "Launcher2")
 		{
 			OnSellItemText.text = string.Empty;
 			changeEquipment("root1", SpriteItemLauncherGold);
@@ -587,7 +587,7 @@ public class ShopUIController : MonoBehaviour
 				NoEnoughGem();
 			}
 		}
-		else if(itemName == "ZombieLauncher")
+		else if(itemName == "Launcher")
 		{
 			if(GameRunningData.m_pIns.m_LauncherType == 1)
 			{
@@ -620,7 +620,7 @@ public class ShopUIController : MonoBehaviour
 				}
 			}
 		}
-		else if(itemName == "ZombieLauncher2")
+		else if(itemName == "Launcher2")
 		{
 			if(GameRunningData.m_pIns.m_LauncherType != 3)
 			{

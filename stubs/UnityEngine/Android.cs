@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine (Unity 4 API as the game calls it): AndroidJavaClass / AndroidJavaObject,
 // standing in for the phone and the SDKs behind it. Every Call is recorded in AndroidJavaObject.Calls
-// and printed "Android: Class.method(args)". SMS billing: "Init" names the callback object and method
+// and printed "Android: Class.method(args)" (strings in quotes, so "" and "1" show as sent). SMS billing: "Init" names the callback object and method
 // (its last two arguments); every "Billing" is answered on the next frame by sending "FAILED" there,
 // unless a test has called AndroidJavaObject.AnswerNextBillingPaid(result) for that one answer.
 using System;
@@ -40,7 +40,7 @@ namespace UnityEngine
 		public void Call(string methodName, params object[] args)
 		{
 			Calls.Add(new AndroidCall { className = m_ClassName, method = methodName, args = args });
-			Console.WriteLine("Android: " + m_ClassName + "." + methodName + "(" + string.Join(", ", args) + ")");
+			Console.WriteLine("Android: " + m_ClassName + "." + methodName + "(" + string.Join(", ", Array.ConvertAll(args, a => a is string ? "\"" + a + "\"" : a + "")) + ")");
 
 			if (methodName == "Init" && args.Length >= 2)
 			{
