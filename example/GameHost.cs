@@ -51,15 +51,24 @@ public partial class GameHost
 				case "click": GUI.Click(string.Join(" ", a.Skip(1))); Wait(Frame); break;
 				case "tap": Tap(new Vector3(F(a[1]), F(a[2]), 0)); break;
 				case "drag": Drag(new Vector3(F(a[1]), F(a[2]), 0), new Vector3(F(a[3]), F(a[4]), 0)); break;
+				case "event": foreach (GameObject g in GameObject.FindGameObjectsWithTag(a[1])) g.GetComponent<SpriteAnimation>().FireEvent(a[2]); Wait(Frame); break;
 				case "wait": Wait(F(a[1])); break;
 				case "state": Console.WriteLine(State()); break;
-				case "quit": EngineHost.SendToAll("OnApplicationQuit", null); return false;
+				case "quit": Quit(); return false;
 				default: Console.WriteLine("error: unknown command " + a[0]); break;
 			}
 		}
 		catch (IndexOutOfRangeException) { Console.WriteLine("error: missing argument for " + a[0]); }
 		catch (FormatException) { Console.WriteLine("error: bad number in: " + line); }
 		return !EngineHost.QuitRequested;
+	}
+
+	/// <summary>Leaving the app on the phone: focus lost, paused, then quit, as the player tells its scripts.</summary>
+	public void Quit()
+	{
+		EngineHost.SendToAll("OnApplicationFocus", false);
+		EngineHost.SendToAll("OnApplicationPause", true);
+		EngineHost.SendToAll("OnApplicationQuit", null);
 	}
 
 	static float F(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }

@@ -105,8 +105,9 @@ public partial class GameHost
 				for (Type t = mb.GetType(); t != null && IsGame(t); t = t.BaseType)
 					foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
 					{
-						if (f.GetValue(mb) != null) continue;
+						if (f.GetValue(mb) != null || RuntimeFields.Contains(f.Name)) continue;
 						Type ft = f.FieldType;
+						if (f.Name == "m_LifeBarPrefab") { f.SetValue(mb, LevelPrefab("LifeBar", null, Vector3.zero, null, typeof(LifeBar))); continue; }
 						if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(mb, Activator.CreateInstance(ft));
 						else if (ft.IsArray && typeof(UnityEngine.Object).IsAssignableFrom(ft.GetElementType()))
 						{
@@ -115,7 +116,7 @@ public partial class GameHost
 							f.SetValue(mb, a);
 						}
 						else if (ft.IsArray) f.SetValue(mb, Array.CreateInstance(ft.GetElementType(), 0));
-						else if (typeof(UnityEngine.Object).IsAssignableFrom(ft) && ft != typeof(Transform)) f.SetValue(mb, PrefabArt(go, ft, f.Name, true));
+						else if (typeof(UnityEngine.Object).IsAssignableFrom(ft)) f.SetValue(mb, PrefabArt(go, ft, f.Name, true));
 					}
 			if (setup != null) setup(go);
 			return go;
@@ -136,13 +137,30 @@ public partial class GameHost
 		if (c != null) return c;
 		GameObject child = Art(name);
 		child.transform.parent = go.transform;
-		return ft == typeof(GameObject) ? (object)child : child.GetComponent(ft) ?? child.AddComponent(ft);
+		return ft == typeof(GameObject) ? (object)child : ft == typeof(Transform) ? child.transform : child.GetComponent(ft) ?? child.AddComponent(ft);
 	}
+
+	/// <summary>Object fields the game sets while it runs (targets, creators, the effected enemy), which art leaves empty.</summary>
+	static readonly HashSet<string> RuntimeFields = new HashSet<string>
+	{
+		"m_AttackTarget", "m_ParentCreator", "m_Creator", "m_EffectedEnemy", "m_ParentHandle", "m_CurrentItem", "shadow", "m_Helper",
+	};
 
 	/// <summary>A launched animal's flight speed: the speed the game gives a body it throws (EnemyBase, knocked-back enemies).</summary>
 	const float ThrownSpeed = 700f;
 
 	static Vector3 V(float x, float y, float z = 20) { return new Vector3(x, y, z); }
+
+	/// <summary>The enemy of ENEMY_TYPE i (60 wide, the width EffectFreeze scales its ice by); the crazy one summons its followers.</summary>
+	static GameObject EnemyPrefab(int i)
+	{
+		if (EnemyClasses[i] == null) return null;
+		return LevelPrefab(EnemyClasses[i].Name, "Enemy", V(60, 80), go =>
+		{
+			go.GetComponent<EnemyBase>().m_EnemyType = (ENEMY_TYPE)i;
+			if (go.GetComponent<EnemyCrazy>() != null) go.GetComponent<EnemyCrazy>().m_Helper = EnemyPrefab((int)ENEMY_TYPE.ENEMY_CRAZYFOLLOWER);
+		}, EnemyClasses[i]);
+	}
 
 	partial void LevelScenes(Dictionary<string, Obj[]> scenes)
 	{
@@ -172,6 +190,8 @@ public partial class GameHost
 			Boxed("LeftWall", "Wall", new Type[0], new Vector3(-320, 0, 0), V(40, 1200)),
 			Boxed("RightWall", "Wall", new Type[0], new Vector3(320, 0, 0), V(40, 1200)),
 			Boxed("DeadLine", "DeadLine", new Type[0], new Vector3(0, 560, 0), V(2000, 100)),
+			// The field's backdrop: the farthest box, so a drag over empty ground still reads a point.
+			Boxed("Ground", null, new Type[0], new Vector3(0, 0, 100), V(640, 960, 10), go => go.GetComponent<BoxCollider>().isTrigger = false),
 			// The equip panel's slots and the choose panels' buttons (inactive until opened).
 			new Obj { Name = "equipPanel", Types = new Type[0] },
 			new Obj { Name = "chooseFriendPanel", Types = new Type[0], Setup = go => go.SetActiveRecursively(false) },
@@ -224,7 +244,7 @@ public partial class GameHost
 		fields["GameUIController.enemyManager"] = own(typeof(EnemyManager));
 		fields["GameUIController.panelUIController"] = own(typeof(PanelUIController));
 		fields["GameUIController.statusBar"] = own(typeof(StatusTopBarControler));
-		fields["GameUIController.WinStars"] = new Field { Length = 3 };
+		fields["GameUIController.WinStars"] = new Field { Length = 3, Make = i => { GameObject g = Art("WinStar" + i); g.AddComponent<Animation>(); return g; } };
 		fields["PanelUIController.OnSellItems"] = new Field { Length = 7, Make = i => Named("OnSellItems" + i) };
 		fields["PanelUIController.OnSellIAP"] = new Field { Length = 6, Make = i => Named("OnSellIAP" + i) };
 		fields["PanelUIController.equipUIPanel"] = own(typeof(EquipUIController));
@@ -249,8 +269,7 @@ public partial class GameHost
 		fields["EnemyManager.EnemyData"] = new Field
 		{
 			Length = EnemyClasses.Length,
-			Make = i => EnemyClasses[i] == null ? null : LevelPrefab(EnemyClasses[i].Name, "Enemy", V(60, 80),
-				go => go.GetComponent<EnemyBase>().m_EnemyType = (ENEMY_TYPE)i, EnemyClasses[i]),
+			Make = i => EnemyPrefab(i),
 		};
 		fields["Firefighter.m_BulletNormal"] = new Field { Make = i => LevelPrefab("FirefightBullet", "EnemyBullet", V(20, 20), null, typeof(EnemyFirefightBullet)) };
 		fields["Indigenous.m_BulletNormal"] = new Field { Make = i => LevelPrefab("IndigenousBullet", "EnemyBullet", V(20, 20), null, typeof(IndigenousBullet)) };
@@ -266,7 +285,8 @@ public partial class GameHost
 			Length = ItemClasses.Length,
 			Make = i => LevelPrefab(ItemClasses[i].Name, "Item", V(40, 40), null, ItemClasses[i]),
 		};
-		fields["ItemManager.m_BagTransform"] = new Field { Length = 3 };
+		Vector3[] bags = { global::Common.BAG1_POS, global::Common.BAG2_POS, global::Common.BAG3_POS };
+		fields["ItemManager.m_BagTransform"] = new Field { Length = 3, Make = i => { GameObject g = Art("m_BagTransform" + i); g.transform.position = bags[i]; return g.transform; } };
 		foreach (FieldInfo f in typeof(EffectFactory).GetFields().Where(f => f.FieldType == typeof(GameObject)))
 		{
 			Type effect = typeof(GameRunningData).Assembly.GetType(f.Name == "EffectSlow" ? "EffectSpeedDown" : f.Name == "EffectAwakeEffect" ? "EffectAwake" : f.Name);

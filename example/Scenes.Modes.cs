@@ -62,7 +62,7 @@ public partial class GameHost
 			levels.Add(l);
 		}
 		levels.Add(O(typeof(MainLevel)));
-		levels.Add(O(typeof(ChooseLevelUIController), "UIController", null, typeof(BettingUIController)));
+		levels.Add(O(typeof(EquipUIController), "UIController", null, typeof(BettingUIController)));
 		scenes["ChooseLevel"] = Common(levels.ToArray());
 
 		// Betting: the stage clock and its items, the UI controller that counts the round's gold, the

@@ -11,7 +11,7 @@ public class ModeTests
 	static string Level(int n) { return "tap " + GameHost.LevelX(n) + " " + GameHost.LevelY(n); }
 
 	[Fact]
-	public void LockedChapterAndLevelStayShutOpenOnesGoOnAndBadgesShowTheirState()
+	public void LockedChapterAndLevelStayShutOpenOnesOpenTheEquipPanelAndBadgesShowTheirState()
 	{
 		Session s = new Session();
 		Session.Data.m_FinalLevel = 2;
@@ -26,8 +26,8 @@ public class ModeTests
 		s.Run(Level(2), "wait 1");
 		Assert.Equal("ChooseLevel", Application.loadedLevelName);
 		s.Run(Level(1), "wait 1");
-		Assert.Equal("Demo", Application.loadedLevelName);
 		Assert.Equal(1, Session.Data.m_CurrentSelectLevel);
+		Assert.True(Find<EquipUIController>().equipPanel.activeSelf && !Find<EquipUIController>().chooseFriendPanel.activeSelf);
 	}
 
 	[Fact]

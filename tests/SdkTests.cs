@@ -88,6 +88,20 @@ public class SdkTests
 	}
 
 	[Fact]
+	public void ShopPurchaseEventReachesBothAnalyticsWithItsParameter()
+	{
+		Session s = new Session();
+		s.Run("scene Shop", "tap -300 150");
+		System.IO.TextWriter console = System.Console.Out;
+		System.IO.StringWriter printed = new System.IO.StringWriter();
+		System.Console.SetOut(printed);
+		try { s.Run("press Invoke_Buy"); }
+		finally { System.Console.SetOut(console); }
+		Assert.Contains("[Flurry] logEvent PurchaseMadeShop {Item=ZombieBomb}", printed.ToString());
+		Assert.Contains("[UMeng] Event PurchaseMadeShop {Item=ZombieBomb}", printed.ToString());
+	}
+
+	[Fact]
 	public void InfoParsersReadFullAndPartialJson()
 	{
 		QiHuUserInfo full = new QiHuUserInfo(JsonMapper.ToObject(

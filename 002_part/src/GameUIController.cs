@@ -1059,9 +1059,11 @@ public class GameUIController : MonoBehaviour
 		Result = ComputeScore ();
 	
 		
-		// m_CurrentSelectLevel was already incremented in msg_FnishGame, so index Level-1 is the
+		// m_CurrentSelectLevel was already incremented in msg_FnishGame; it is stepped back to the
+		// won level while the table is written, as the table is 0-based, so index Level-1 is the
 		// level just won. The stored state is the star count plus one, so 2..4 means cleared and 0
 		// means locked.
+		GameRunningData.m_pIns.m_CurrentSelectLevel--;
 		GameRunningData.m_pIns.m_LevelState[GameRunningData.m_pIns.m_CurrentSelectLevel-1] = Result+1;
 		// Unlocks the following level only if it is still locked (state 0), so replaying never
 		// overwrites a better state. Levels 9, 21 and 40 are opened with state 5 instead of 1.
@@ -1076,6 +1078,7 @@ public class GameUIController : MonoBehaviour
 				}
 			}
 		}
+		GameRunningData.m_pIns.m_CurrentSelectLevel++;
 		if (Result == 3) {
 
 			AddGold (50);
