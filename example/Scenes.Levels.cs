@@ -223,7 +223,10 @@ public partial class GameHost
 			demo.Add(Boxed("ItemChoose" + type, "ChooseItem", new[] { typeof(ItemChoose) }.Concat(SpriteArt).ToArray(), ChooseItemPos(i), V(50, 50),
 				go => { go.GetComponent<ItemChoose>().m_Type = type; go.transform.parent = Named("chooseItemPanel").transform; }));
 		}
-		scenes["Demo"] = Common(demo.ToArray());
+		// The level's camera shakes (CameraManager: a hit, the wind item).
+		Obj[] all = Common(demo.ToArray());
+		all[0].Types = all[0].Types.Concat(new[] { typeof(Animation), typeof(CameraManager) }).ToArray();
+		scenes["Demo"] = all;
 	}
 
 	partial void LevelFields(Dictionary<string, Field> fields)

@@ -18,4 +18,17 @@ public class CameraManager : MonoBehaviour {
 	{
 		animation.Play("CameraShake");
 	}
+
+	/// <summary>
+	/// The wind item's shake (EffectWind): the same clip, until StopShake.
+	/// </summary>
+	private void ShakeCameraLoop()
+	{
+		animation.Play("CameraShake");
+	}
+
+	private void StopShake()
+	{
+		animation.Stop();
+	}
 }
