@@ -26,6 +26,9 @@ public partial class GameHost
 		EngineHost.LoadLevelHook = BuildScene;
 		EngineHost.LoadLevel(FirstScene);
 		Wait(seconds);
+		// The phone would show the logo until the server date is in: frames go on while the request is out.
+		for (int i = 0; i < 300 && WWW.InFlight > 0; i++) Wait(Frame);
+		Wait(Frame);
 	}
 
 	public void Wait(float seconds)

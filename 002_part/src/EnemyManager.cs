@@ -715,6 +715,8 @@ public class EnemyManager : MonoBehaviour
 	public void GameOver(bool win)
 	{
 		m_bGameOver = true;
+		// What is left in the bag goes back to the saved stock, so items used in the level are spent.
+		ItemManager.m_pInstance.SubmitItemData();
 		if(win)
 		{
 			GameObject objUIController = GameObject.FindWithTag("UIController");

@@ -31,8 +31,14 @@ namespace UnityEngine
 		/// <summary>Exceptions thrown by game scripts: logged, and the frame goes on (as in the player).</summary>
 		public static readonly List<Exception> Exceptions = new List<Exception>();
 
+		/// <summary>A new player: every object of the last run is gone (a reference to one compares equal to null).</summary>
 		public static void Reset()
 		{
+			foreach (GameObject g in s_Objects)
+			{
+				g.m_Destroyed = true;
+				foreach (Component c in g.m_Components) c.m_Destroyed = true;
+			}
 			s_Objects.Clear(); s_Behaviours.Clear(); s_Coroutines.Clear(); s_Invokes.Clear(); s_Destroys.Clear();
 			s_PendingAwake.Clear(); Exceptions.Clear();
 			s_Suspend = 0; s_PendingLevel = null; s_PendingOp = null; QuitRequested = false;
