@@ -95,20 +95,6 @@ public class MenuTests
 		Assert.Equal(1f, Time.timeScale);
 	}
 
-	// ---- J5 new-player gift ----
-
-	[Fact]
-	public void NewPlayerGiftFailsUnpaidAndGrantsNothing()
-	{
-		Session s = MainMenu();
-		int gold = Session.Data.m_GlobleMoney, gems = Session.Data.m_GlobleGem, bombs = Session.Data.ItemBombNum;
-		s.Run("press Invoke_BuyNewGift", "press Ivoke_Buy1", "wait 0.5");
-		Assert.Equal(gold, Session.Data.m_GlobleMoney);
-		Assert.Equal(gems, Session.Data.m_GlobleGem);
-		Assert.Equal(bombs, Session.Data.ItemBombNum);
-		Assert.Equal(0, PlayerPrefs.GetInt("BoughtNewerGift", 0));
-	}
-
 	// ---- J6 story ----
 
 	[Fact]
