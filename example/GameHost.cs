@@ -180,6 +180,12 @@ public partial class GameHost
 					for (int i = 0; i < n; i++) arr.SetValue((make != null ? make(i) : null) ?? Placeholder(mb, ft.GetElementType(), f.Name + i), i);
 					f.SetValue(mb, arr);
 				}
+				else if (ft.IsArray && v == null && (ft.GetElementType().IsValueType || ft.GetElementType() == typeof(string)))
+				{
+					// A value array the scene holds: its length as set there, its values as Unity's defaults.
+					Func<int, UnityEngine.Object> make;
+					f.SetValue(mb, Array.CreateInstance(ft.GetElementType(), Length(t, f.Name, out make)));
+				}
 				else if (typeof(UnityEngine.Object).IsAssignableFrom(ft) && (UnityEngine.Object)v == null)
 				{
 					Func<int, UnityEngine.Object> make;
