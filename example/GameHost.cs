@@ -189,7 +189,7 @@ public partial class GameHost
 				else if (typeof(UnityEngine.Object).IsAssignableFrom(ft) && (UnityEngine.Object)v == null)
 				{
 					Func<int, UnityEngine.Object> make;
-					Prefab(t, f.Name, out make);
+					Length(t, f.Name, out make);
 					f.SetValue(mb, (make != null ? make(-1) : null) ?? Placeholder(mb, ft, f.Name));
 				}
 			}
@@ -229,17 +229,6 @@ public partial class GameHost
 	{
 		return new GameObject(name, typeof(PlaceholderArt), typeof(EasyMotion2D.SpriteRenderer), typeof(SpriteAnimation), typeof(SpriteText),
 			typeof(UIStateToggleBtn), typeof(BitmapFontTextRenderer), typeof(MeshRenderer), typeof(GUITexture));
-	}
-
-	/// <summary>A prefab out of the scene carrying one of the game's classes (or blank art when type is null).</summary>
-	public static GameObject PrefabOf(string name, params Type[] types)
-	{
-		return EngineHost.Prefab(() =>
-		{
-			GameObject go = Art(name);
-			foreach (Type t in types) go.AddComponent(t);
-			return go;
-		});
 	}
 }
 

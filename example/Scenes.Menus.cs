@@ -180,17 +180,7 @@ public partial class GameHost
 				return panel;
 			}
 		};
-		fields["NPCMainMenuController.cowNPC"] = new Field
-		{
-			Make = i =>
-			{
-				GameObject cow = PrefabOf("Cow", typeof(BoxCollider), typeof(NPCMainMenu));
-				cow.tag = "NPC";
-				cow.GetComponent<BoxCollider>().size = new Vector3(60, 60, 1);
-				Cow(cow);
-				return cow;
-			}
-		};
+		fields["NPCMainMenuController.cowNPC"] = new Field { Make = i => LevelPrefab("Cow", "NPC", new Vector3(60, 60, 1), Cow, typeof(NPCMainMenu)) };
 		fields["ManualImages.EnemySprite"] = new Field { Length = 15 };
 	}
 }

@@ -95,9 +95,4 @@ public partial class GameHost
 		make = f == null ? null : f.Make;
 		return f == null ? 12 : f.Length;
 	}
-
-	void Prefab(Type owner, string field, out Func<int, UnityEngine.Object> make)
-	{
-		int n = Length(owner, field, out make);
-	}
 }

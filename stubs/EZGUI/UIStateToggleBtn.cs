@@ -6,11 +6,6 @@ public class UIStateToggleBtn : MonoBehaviour
 {
 	private int m_State;
 
-	public int StateNum
-	{
-		get { return m_State; }
-	}
-
 	public void SetToggleState(int s)
 	{
 		m_State = s;

@@ -1,5 +1,5 @@
-// Stand-in for UnityEngine (Unity 4 API as the game calls it): AudioSource, AudioClip and
-// AudioListener. They hold their values; nothing sounds.
+// Stand-in for UnityEngine (Unity 4 API as the game calls it): AudioSource and AudioClip.
+// They hold their values; nothing sounds.
 namespace UnityEngine
 {
 	public class AudioClip : Object
@@ -10,10 +10,7 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public float volume = 1f;
-		public float pitch = 1f;
 		public bool loop;
-		public bool mute;
-		public bool playOnAwake = true;
 		bool m_Playing;
 
 		public bool isPlaying { get { return m_Playing; } }
@@ -27,20 +24,5 @@ namespace UnityEngine
 		{
 			m_Playing = false;
 		}
-
-		public void Pause()
-		{
-			m_Playing = false;
-		}
-
-		public void PlayOneShot(AudioClip clip, float volumeScale = 1f)
-		{
-		}
-	}
-
-	public sealed class AudioListener : Behaviour
-	{
-		public static float volume = 1f;
-		public static bool pause;
 	}
 }

@@ -7,10 +7,7 @@ namespace UnityEngine
 	public class Camera : Behaviour
 	{
 		public Color backgroundColor;
-		public bool orthographic = true;
 		public float orthographicSize = 320f;
-
-		public float aspect { get { return (float)Screen.width / (float)Screen.height; } }
 
 		// The first enabled camera on an active object tagged "MainCamera", else the first enabled one.
 		public static Camera main

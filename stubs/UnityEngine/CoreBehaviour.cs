@@ -8,7 +8,6 @@ namespace UnityEngine
 	public class MonoBehaviour : Behaviour
 	{
 		internal bool m_Awoken, m_Started;
-		public bool useGUILayout = true;
 
 		public static void print(object message) { Debug.Log(message); }
 
@@ -16,17 +15,13 @@ namespace UnityEngine
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { EngineHost.AddInvoke(this, methodName, time, repeatRate); }
 		public void CancelInvoke() { EngineHost.CancelInvoke(this, null); }
 		public void CancelInvoke(string methodName) { EngineHost.CancelInvoke(this, methodName); }
-		public bool IsInvoking(string methodName) { return EngineHost.IsInvoking(this, methodName); }
 
-		public Coroutine StartCoroutine(IEnumerator routine) { return EngineHost.StartCoroutine(this, routine, null); }
-		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
+		public Coroutine StartCoroutine(IEnumerator routine) { return EngineHost.StartCoroutine(this, routine); }
 		public Coroutine StartCoroutine(string methodName, object value)
 		{
 			IEnumerator routine = (IEnumerator)EngineHost.CallMethod(this, methodName, value);
-			return routine == null ? null : EngineHost.StartCoroutine(this, routine, methodName);
+			return routine == null ? null : EngineHost.StartCoroutine(this, routine);
 		}
-		public void StopCoroutine(string methodName) { EngineHost.StopCoroutines(this, methodName); }
-		public void StopAllCoroutines() { EngineHost.StopCoroutines(this, null); }
 	}
 
 	public class YieldInstruction { }
@@ -43,7 +38,6 @@ namespace UnityEngine
 	{
 		internal readonly Stack<IEnumerator> m_Stack = new Stack<IEnumerator>();
 		internal MonoBehaviour m_Owner;
-		internal string m_MethodName;
 		internal object m_Wait;
 		internal float m_ResumeAt;
 		internal bool m_Done;
@@ -62,8 +56,6 @@ namespace UnityEngine
 		public static float timeScale = 1f;
 		public static float timeSinceLevelLoad { get { return time - EngineHost.s_LevelLoadTime; } }
 		public static float realtimeSinceStartup { get; internal set; }
-		public static float fixedDeltaTime = 0.02f;
-		public static int frameCount { get; internal set; }
 	}
 
 	public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, IPhonePlayer, Android }

@@ -42,7 +42,7 @@ namespace UnityEngine
 			s_Objects.Clear(); s_Behaviours.Clear(); s_Coroutines.Clear(); s_Invokes.Clear(); s_Destroys.Clear();
 			s_PendingAwake.Clear(); Exceptions.Clear();
 			s_Suspend = 0; s_PendingLevel = null; s_PendingOp = null; QuitRequested = false;
-			Time.time = 0; Time.deltaTime = 0; Time.timeScale = 1f; Time.realtimeSinceStartup = 0; Time.frameCount = 0;
+			Time.time = 0; Time.deltaTime = 0; Time.timeScale = 1f; Time.realtimeSinceStartup = 0;
 			s_LevelLoadTime = 0; Application.loadedLevelName = "";
 			Input.Reset(); Physics.Reset();
 		}
@@ -76,7 +76,6 @@ namespace UnityEngine
 			Time.realtimeSinceStartup += dt;
 			Time.deltaTime = dt * Time.timeScale;
 			Time.time += Time.deltaTime;
-			Time.frameCount++;
 			foreach (MonoBehaviour mb in Runnable())
 				if (!mb.m_Started && Runs(mb)) { mb.m_Started = true; Call(mb, "Start", null); }
 			foreach (MonoBehaviour mb in Runnable()) if (mb.m_Started && Runs(mb)) Call(mb, "FixedUpdate", null);
@@ -160,7 +159,7 @@ namespace UnityEngine
 					else if (mb.m_Awoken)
 					{
 						if (mb.enabled) Call(mb, "OnDisable", null);
-						StopCoroutines(mb, null);
+						StopCoroutines(mb);
 					}
 				}
 		}
@@ -248,10 +247,6 @@ namespace UnityEngine
 		{
 			s_Invokes.RemoveAll(i => i.target == mb && (method == null || i.method == method));
 		}
-		internal static bool IsInvoking(MonoBehaviour mb, string method)
-		{
-			return s_Invokes.Any(i => i.target == mb && i.method == method);
-		}
 		static void RunInvokes()
 		{
 			foreach (InvokeEntry i in s_Invokes.Where(i => i.due <= Time.time).OrderBy(i => i.due).ToList())
@@ -265,18 +260,18 @@ namespace UnityEngine
 
 		// ---- coroutines ----
 
-		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
+		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
 		{
-			Coroutine co = new Coroutine { m_Owner = owner, m_MethodName = methodName };
+			Coroutine co = new Coroutine { m_Owner = owner };
 			co.m_Stack.Push(routine);
 			s_Coroutines.Add(co);
 			Advance(co);
 			return co;
 		}
 
-		internal static void StopCoroutines(MonoBehaviour mb, string methodName)
+		internal static void StopCoroutines(MonoBehaviour mb)
 		{
-			foreach (Coroutine co in s_Coroutines.Where(c => c.m_Owner == mb && (methodName == null || c.m_MethodName == methodName)).ToList())
+			foreach (Coroutine co in s_Coroutines.Where(c => c.m_Owner == mb).ToList())
 			{
 				co.m_Done = true;
 				s_Coroutines.Remove(co);
@@ -355,7 +350,7 @@ namespace UnityEngine
 			object result = null;
 			try { result = m.Invoke(mb, args); }
 			catch (Exception e) { Report(e); }
-			if (result is IEnumerator routine) StartCoroutine(mb, routine, name);
+			if (result is IEnumerator routine) StartCoroutine(mb, routine);
 			return true;
 		}
 

@@ -35,7 +35,6 @@ namespace UnityEngine
 		public static void Destroy(Object o) { Destroy(o, 0f); }
 		public static void Destroy(Object o, float t) { if (Alive(o)) EngineHost.QueueDestroy(o, t); }
 		public static void DestroyObject(Object o) { Destroy(o, 0f); }
-		public static void DestroyImmediate(Object o) { if (Alive(o)) EngineHost.DestroyNow(o); }
 		public static void DontDestroyOnLoad(Object o)
 		{
 			GameObject go = o is Component c ? c.gameObject : o as GameObject;
@@ -69,7 +68,6 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public int layer;
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name, params Type[] components)
 		{
 			this.name = name;
@@ -87,7 +85,6 @@ namespace UnityEngine
 			get { return m_ActiveSelf && !m_Destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
 		}
 		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
-		public bool isStatic;
 
 		public void SetActive(bool value)
 		{
@@ -101,8 +98,6 @@ namespace UnityEngine
 			foreach (Transform child in transform.m_Children.ToArray()) child.gameObject.SetActiveRecursively(state);
 			if (transform.parent == null || transform.parent.gameObject.activeInHierarchy) EngineHost.ActiveChanged(this);
 		}
-		public bool CompareTag(string t) { return tag == t; }
-
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 		public Component AddComponent(string className) { return AddComponent(EngineHost.FindType(className)); }
 		public Component AddComponent(Type type)
@@ -118,23 +113,11 @@ namespace UnityEngine
 		public Component GetComponent(Type type) { return m_Components.FirstOrDefault(c => !c.m_Destroyed && type.IsInstanceOfType(c)); }
 		public Component GetComponent(string type) { Type t = EngineHost.FindType(type); return t == null ? null : GetComponent(t); }
 		public T[] GetComponents<T>() where T : Component { return m_Components.Where(c => !c.m_Destroyed).OfType<T>().ToArray(); }
-		public Component[] GetComponents(Type type) { return m_Components.Where(c => !c.m_Destroyed && type.IsInstanceOfType(c)).ToArray(); }
-		public T GetComponentInChildren<T>() where T : Component { return GetComponentsInChildren<T>().FirstOrDefault(); }
-		public T[] GetComponentsInChildren<T>() where T : Component { return GetComponentsInChildren<T>(false); }
-		public T[] GetComponentsInChildren<T>(bool includeInactive) where T : Component
-		{
-			List<T> list = new List<T>();
-			foreach (GameObject g in transform.SelfAndDescendants())
-				if (includeInactive || g.activeInHierarchy) list.AddRange(g.GetComponents<T>());
-			return list.ToArray();
-		}
 
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public Collider collider { get { return GetComponent<Collider>(); } }
 		public Animation animation { get { return GetComponent<Animation>(); } }
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
-		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
-		public Camera camera { get { return GetComponent<Camera>(); } }
 
 		public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
@@ -144,18 +127,6 @@ namespace UnityEngine
 			if (!EngineHost.Deliver(this, methodName, value) && options == SendMessageOptions.RequireReceiver)
 				Debug.LogError("SendMessage " + methodName + " has no receiver! (" + name + ")");
 		}
-		public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, object value) { BroadcastMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }
-		public void BroadcastMessage(string methodName, object value, SendMessageOptions options)
-		{
-			bool any = false;
-			foreach (GameObject g in transform.SelfAndDescendants())
-				if (g.activeInHierarchy) any |= EngineHost.Deliver(g, methodName, value);
-			if (!any && options == SendMessageOptions.RequireReceiver)
-				Debug.LogError("BroadcastMessage " + methodName + " has no receiver! (" + name + ")");
-		}
-
 		public static GameObject Find(string name)
 		{
 			string[] path = name.TrimStart('/').Split('/');
@@ -170,7 +141,6 @@ namespace UnityEngine
 			return null;
 		}
 		public static GameObject FindWithTag(string tag) { return FindGameObjectsWithTag(tag).FirstOrDefault(); }
-		public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
 		public static GameObject[] FindGameObjectsWithTag(string tag)
 		{
 			return EngineHost.SceneObjects().Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
@@ -189,27 +159,17 @@ namespace UnityEngine
 		public Component GetComponent(Type type) { return m_GameObject.GetComponent(type); }
 		public Component GetComponent(string type) { return m_GameObject.GetComponent(type); }
 		public T[] GetComponents<T>() where T : Component { return m_GameObject.GetComponents<T>(); }
-		public Component[] GetComponents(Type type) { return m_GameObject.GetComponents(type); }
-		public T GetComponentInChildren<T>() where T : Component { return m_GameObject.GetComponentInChildren<T>(); }
-		public T[] GetComponentsInChildren<T>() where T : Component { return m_GameObject.GetComponentsInChildren<T>(); }
-		public T[] GetComponentsInChildren<T>(bool includeInactive) where T : Component { return m_GameObject.GetComponentsInChildren<T>(includeInactive); }
-		public bool CompareTag(string t) { return m_GameObject.tag == t; }
 
 		public Renderer renderer { get { return m_GameObject.renderer; } }
 		public Collider collider { get { return m_GameObject.collider; } }
 		public Animation animation { get { return m_GameObject.animation; } }
 		public GUITexture guiTexture { get { return m_GameObject.guiTexture; } }
-		public AudioSource audio { get { return m_GameObject.audio; } }
-		public Camera camera { get { return m_GameObject.camera; } }
 		public Rigidbody rigidbody { get { return m_GameObject.GetComponent<Rigidbody>(); } }
 
 		public void SendMessage(string methodName) { m_GameObject.SendMessage(methodName); }
 		public void SendMessage(string methodName, object value) { m_GameObject.SendMessage(methodName, value); }
 		public void SendMessage(string methodName, object value, SendMessageOptions options) { m_GameObject.SendMessage(methodName, value, options); }
 		public void SendMessage(string methodName, SendMessageOptions options) { m_GameObject.SendMessage(methodName, options); }
-		public void BroadcastMessage(string methodName) { m_GameObject.BroadcastMessage(methodName); }
-		public void BroadcastMessage(string methodName, object value) { m_GameObject.BroadcastMessage(methodName, value); }
-		public void BroadcastMessage(string methodName, object value, SendMessageOptions options) { m_GameObject.BroadcastMessage(methodName, value, options); }
 	}
 
 	public class Behaviour : Component
@@ -243,8 +203,6 @@ namespace UnityEngine
 			}
 		}
 		public Transform root { get { return m_Parent == null ? this : m_Parent.root; } }
-		public int childCount { get { return m_Children.Count; } }
-		public Transform GetChild(int index) { return m_Children[index]; }
 		public IEnumerator GetEnumerator() { return m_Children.ToList().GetEnumerator(); }
 		internal IEnumerable<GameObject> SelfAndDescendants()
 		{
@@ -277,11 +235,6 @@ namespace UnityEngine
 			get { return m_Parent == null ? localPosition : m_Parent.TransformPoint(localPosition); }
 			set { localPosition = m_Parent == null ? value : m_Parent.InverseTransformPoint(value); }
 		}
-		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
-		public Vector3 right { get { return rotation * Vector3.right; } }
-		public Vector3 up { get { return rotation * Vector3.up; } }
-		public Vector3 forward { get { return rotation * Vector3.forward; } }
 
 		public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
 		public Vector3 InverseTransformPoint(Vector3 p)

@@ -134,11 +134,6 @@ namespace UnityEngine
 
 		public bool isPlaying { get { return m_Playing != null; } }
 
-		public bool IsPlaying(string name)
-		{
-			return m_Playing == name;
-		}
-
 		public bool Play()
 		{
 			if (clip == null)
