@@ -51,10 +51,10 @@ public partial class GameHost
 			{
 				case "scene": Application.LoadLevel(a[1]); Wait(3 * Frame); break;
 				case "press": Press(a[1], a.Length > 2 ? string.Join(" ", a.Skip(2)) : null); Wait(Frame); break;
-				case "click": GUI.Click(string.Join(" ", a.Skip(1))); Wait(Frame); break;
+				case "click": Click(string.Join(" ", a.Skip(1))); break;
 				case "tap": Tap(new Vector3(F(a[1]), F(a[2]), 0)); break;
 				case "drag": Drag(new Vector3(F(a[1]), F(a[2]), 0), new Vector3(F(a[3]), F(a[4]), 0)); break;
-				case "event": foreach (GameObject g in GameObject.FindGameObjectsWithTag(a[1])) g.GetComponent<SpriteAnimation>().FireEvent(a[2]); Wait(Frame); break;
+				case "event": Event(a[1], a[2]); Wait(Frame); break;
 				case "wait": Wait(F(a[1])); break;
 				case "state": Console.WriteLine(State()); break;
 				case "quit": Quit(); return false;
@@ -86,6 +86,24 @@ public partial class GameHost
 		Console.WriteLine("press " + target.name + "." + method + (arg == null ? "" : "(" + arg + ")"));
 		target.SendMessage(method, arg);
 		return true;
+	}
+
+	/// <summary>A button of the SDK test panel; a caption the panel did not draw this frame is an error.</summary>
+	void Click(string caption)
+	{
+		GUI.Click(caption);
+		Wait(Frame);
+		if (GUI.TakeClick(caption)) Console.WriteLine("error: no button " + caption + " on the SDK panel");
+	}
+
+	/// <summary>The art's animation event to the active objects with that tag, or else with that name.</summary>
+	static void Event(string target, string name)
+	{
+		GameObject[] objs = GameObject.FindGameObjectsWithTag(target);
+		if (objs.Length == 0) objs = EngineHost.SceneObjects().Where(g => g.name == target && g.activeInHierarchy).ToArray();
+		SpriteAnimation[] anims = objs.Select(g => g.GetComponent<SpriteAnimation>()).Where(c => c != null).ToArray();
+		if (anims.Length == 0) Console.WriteLine("error: no animated object " + target);
+		foreach (SpriteAnimation anim in anims) anim.FireEvent(name);
 	}
 
 	static bool HasMethod(Type t, string name)

@@ -243,6 +243,7 @@ public partial class GameHost
 		fields["MenuDemoController.musicController"] = own(typeof(MusicController));
 		fields["MenuDemoController.menuCamera"] = own(typeof(Camera));
 		fields["MenuDemoController.pauseBtn"] = new Field { Length = 3 };
+		fields["MenuDemoController.menuSceneRoot"] = new Field { Make = i => PlayfieldRoot("menuSceneRoot", true) };
 		fields["GameUIController.teachManager"] = own(typeof(TeachManager));
 		fields["GameUIController.enemyManager"] = own(typeof(EnemyManager));
 		fields["GameUIController.panelUIController"] = own(typeof(PanelUIController));
@@ -298,6 +299,21 @@ public partial class GameHost
 		}
 	}
 
+	/// <summary>
+	/// The root the level's controller switches off when it leaves for the menus: the managers, the launcher and the
+	/// field's edges and ground sit under it (the fence too, unless the controller switches the fence itself).
+	/// </summary>
+	static GameObject PlayfieldRoot(string name, bool withFence)
+	{
+		GameObject root = new GameObject(name);
+		Type[] managers = { typeof(NPCManager), typeof(EnemyManager), typeof(ItemManager), typeof(EffectFactory), typeof(GroundManager), typeof(LauncherController) };
+		string[] edges = { "LeftWall", "RightWall", "DeadLine", "Ground" };
+		foreach (GameObject g in EngineHost.SceneObjects().Where(g => g.transform.parent == null && !IsPlaceholder(g)).ToList())
+			if (managers.Any(t => g.GetComponent(t) != null) || edges.Contains(g.name) || (withFence && g.GetComponent<Fence>() != null))
+				g.transform.parent = root.transform;
+		return root;
+	}
+
 	/// <summary>The playfield as the player sees it (for `state`): fence, time, enemies, animals, drops and bag.</summary>
 	static string FieldState()
 	{
@@ -308,12 +324,12 @@ public partial class GameHost
 		return "\nfield: fence " + f.m_HP + "/" + f.m_BaseHP + "  time " + (GameTimer.m_pInstance == null ? "" : GameTimer.m_pInstance.m_GameTimeString)
 			+ "  wave " + EnemyManager.m_pInstance.m_CurrentSpawnCounter + "  over " + EnemyManager.m_pInstance.m_bGameOver
 			+ "  timeScale " + Time.timeScale + "  teachStop " + GameRunningData.m_pIns.m_bTeachStopGame
-			+ "\nenemies: " + string.Join(" ", EnemyManager.m_pInstance.m_AliveEnemyList.Where(g => g != null).Select(g =>
+			+ "\nenemies: " + string.Join(" ", (EnemyManager.m_pInstance.m_AliveEnemyList ?? new List<GameObject>()).Where(g => g != null).Select(g =>
 				{ EnemyBase e = g.GetComponent<EnemyBase>(); return e.m_EnemyType + at(g) + " hp " + e.m_HP + " " + e.m_CurrentState; }))
-			+ "\nanimals: " + (NPCManager.m_pInstance == null ? "" : string.Join(" ", NPCManager.m_pInstance.m_AliveNPCList.Where(g => g != null).Select(g =>
+			+ "\nanimals: " + (NPCManager.m_pInstance == null ? "" : string.Join(" ", (NPCManager.m_pInstance.m_AliveNPCList ?? new List<GameObject>()).Where(g => g != null).Select(g =>
 				{ NPCBase n = g.GetComponent<NPCBase>(); return n.m_Tpye + at(g) + " " + n.m_CurrentState; }))
 				+ "  canDrag " + NPCManager.m_pInstance.CanDrag + "  hitRate " + NPCManager.m_pInstance.HitRate)
-			+ "\ndrops: " + string.Join(" ", ItemManager.m_pInstance.m_DropItemList.Where(g => g != null).Select(g => g.GetComponent<ItemBase>().m_ItemType + at(g)))
-			+ "  bag: " + string.Join(",", ItemManager.m_pInstance.m_BagItemNum);
+			+ "\ndrops: " + string.Join(" ", (ItemManager.m_pInstance.m_DropItemList ?? new List<GameObject>()).Where(g => g != null).Select(g => g.GetComponent<ItemBase>().m_ItemType + at(g)))
+			+ "  bag: " + string.Join(",", ItemManager.m_pInstance.m_BagItemNum ?? new int[0]);
 	}
 }

@@ -128,6 +128,7 @@ public partial class GameHost
 		fields["MenuSurviveController.talentUIController"] = own(typeof(TalentUIControler));
 		fields["MenuSurviveController.panelUIController"] = own(typeof(PanelUIController));
 		fields["MenuSurviveController.fence"] = own(typeof(Fence));
+		fields["MenuSurviveController.surviveSceneRoot"] = new Field { Make = i => PlayfieldRoot("surviveSceneRoot", false) };
 		fields["MenuSurviveController.musicController"] = own(typeof(MusicController));
 		fields["SurviveUIController.enemyManager"] = own(typeof(EnemyManager));
 		fields["SurviveUIController.panelUIController"] = own(typeof(PanelUIController));

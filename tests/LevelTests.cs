@@ -182,6 +182,11 @@ public class LevelTests
 		Assert.Equal(-1, Session.Data.BuyGameStep);
 		Assert.Equal(gold, Session.Data.m_GlobleMoney);
 		Assert.False(Session.Data.isGaming);
+		// The talent menu is open: the playfield under the controller's root is off, no wave comes.
+		int wave = EnemyManager.m_pInstance.m_CurrentSpawnCounter;
+		s.Run("wait 10");
+		Assert.Equal(wave, EnemyManager.m_pInstance.m_CurrentSpawnCounter);
+		Assert.Empty(Enemies());
 	}
 
 	[Fact]

@@ -44,6 +44,18 @@ public class ModeTests
 	}
 
 	[Fact]
+	public void AChosenChapterStaysUntilALevelIsPicked()
+	{
+		Session s = new Session();
+		Session.Data.m_CurrentSelectLevel = 5;
+		Session.Data.m_FinalLevel = 20;
+		Session.Data.m_LevelState[16] = 1;
+		s.Run("scene ChooseLevel2", "press Invoke_Chapter2", "wait 2", Level(1), "wait 1");
+		Assert.Equal(17, Session.Data.m_CurrentSelectLevel);
+		Assert.Equal(2, Session.Data.m_CurrentSelectChapter);
+	}
+
+	[Fact]
 	public void BettingRoundTakesItsCostPaysTheHitOnTimeOutAndIsSaved()
 	{
 		Session s = new Session();

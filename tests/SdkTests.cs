@@ -69,6 +69,20 @@ public class SdkTests
 	}
 
 	[Fact]
+	public void LoginIsAnsweredWithTheSignedInUsersJson()
+	{
+		Session s = MainMenu();
+		System.IO.TextWriter old = System.Console.Out;
+		System.IO.StringWriter printed = new System.IO.StringWriter();
+		System.Console.SetOut(printed);
+		try { s.Run("click Login", "wait 1"); } finally { System.Console.SetOut(old); }
+		string line = printed.ToString().Split('\n').Single(l => l.StartsWith("Log: setUserInfo"));
+		QiHuUserInfo user = new QiHuUserInfo(JsonMapper.ToObject(line.Substring(line.IndexOf('{'))));
+		Assert.False(string.IsNullOrEmpty(user.id));
+		Assert.False(string.IsNullOrEmpty(user.nick));
+	}
+
+	[Fact]
 	public void QiHuCallsReachTheBridgeInTheirJavaForms()
 	{
 		Session s = MainMenu();

@@ -301,9 +301,15 @@ public class GameRunningData : MonoBehaviour
   public bool isBoughtGame = false;
   public int BuyGameStep = 0;
 
+  // The level the chapter was last derived from: a chapter chosen on the chapter screen stays until the level changes.
+  int m_ChapterOfLevel = 0;
+
   void Update()
   {
-    if (m_CurrentSelectLevel > 16)
+    if (m_CurrentSelectLevel == m_ChapterOfLevel)
+    {
+    }
+    else if (m_CurrentSelectLevel > 16)
     {
       // Derives the chapter from the level in blocks of 16, rounding up: level 17 gives 17/16 = 1
       // remainder 1, so chapter 2; level 32 gives exactly 2, so chapter 2; level 33 gives chapter
@@ -322,6 +328,7 @@ public class GameRunningData : MonoBehaviour
     {
       m_CurrentSelectChapter = 1;
     }
+    m_ChapterOfLevel = m_CurrentSelectLevel;
     // The clamp runs after the chapter is computed, so a level above 64 still yields a chapter
     // past 4 for this frame before being capped; the next frame recomputes from 64, which gives
     // chapter 4.

@@ -3,6 +3,8 @@
 // and printed "Android: Class.method(args)" (strings in quotes, so "" and "1" show as sent). SMS billing: "Init" names the callback object and method
 // (its last two arguments); every "Billing" is answered on the next frame by sending "FAILED" there,
 // unless a test has called AndroidJavaObject.AnswerNextBillingPaid(result) for that one answer.
+// Sign-in: a plain stand-in with one test user; "unityCallSdkLogin" and "unityCallSdkSwitchAccount" are answered on
+// the next frame by sending "setUserInfo" with that user's JSON to the QiHuSDKUIController object, as the phone does.
 using System;
 using System.Collections.Generic;
 
@@ -51,14 +53,24 @@ namespace UnityEngine
 			{
 				string answer = s_NextBillingAnswer ?? "FAILED";
 				s_NextBillingAnswer = null;
-				// The phone answers asynchronously: the result arrives on the next frame.
-				GameObject go = new GameObject("AndroidBillingAnswer");
-				Object.DontDestroyOnLoad(go);
-				AndroidBillingAnswer sender = go.AddComponent<AndroidBillingAnswer>();
-				sender.target = s_BillingObject;
-				sender.method = s_BillingMethod;
-				sender.result = answer;
+				Answer(s_BillingObject, s_BillingMethod, answer);
 			}
+			else if (methodName == "unityCallSdkLogin" || methodName == "unityCallSdkSwitchAccount")
+				Answer("QiHuSDKUIController", "setUserInfo", TestUser);
+		}
+
+		/// <summary>The sign-in stand-in's one user, with the fields the game's QiHuUserInfo reads.</summary>
+		const string TestUser = "{\"id\":\"10001\",\"qid\":\"10001\",\"name\":\"testuser\",\"nick\":\"Test User\",\"avatar\":\"\",\"sex\":\"m\",\"area\":\"\",\"phone\":\"\",\"is_friend\":\"0\",\"is_invited\":\"0\",\"last_invited_time\":\"\"}";
+
+		/// <summary>The phone answers asynchronously: the result arrives on the next frame.</summary>
+		static void Answer(string target, string method, string result)
+		{
+			GameObject go = new GameObject("AndroidAnswer");
+			Object.DontDestroyOnLoad(go);
+			AndroidBillingAnswer sender = go.AddComponent<AndroidBillingAnswer>();
+			sender.target = target;
+			sender.method = method;
+			sender.result = result;
 		}
 
 		public T GetStatic<T>(string fieldName)
@@ -76,7 +88,7 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>Delivers one billing result to the game's callback object on its first Update.</summary>
+	/// <summary>Delivers one answer (a billing result, a signed-in user) to the game's callback object on its first Update.</summary>
 	public class AndroidBillingAnswer : MonoBehaviour
 	{
 		public string target;

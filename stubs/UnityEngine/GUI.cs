@@ -59,7 +59,8 @@ namespace UnityEngine
 			s_PendingClicks.Add(caption);
 		}
 
-		internal static bool TakeClick(string caption)
+		/// <summary>Stand-in API: takes the click of that caption; false when a button drawn since has taken it.</summary>
+		public static bool TakeClick(string caption)
 		{
 			return s_PendingClicks.Remove(caption);
 		}
