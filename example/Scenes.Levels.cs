@@ -248,6 +248,10 @@ public partial class GameHost
 		fields["GameUIController.panelUIController"] = own(typeof(PanelUIController));
 		fields["GameUIController.statusBar"] = own(typeof(StatusTopBarControler));
 		fields["GameUIController.WinStars"] = new Field { Length = 3, Make = i => { GameObject g = Art("WinStar" + i); g.AddComponent<Animation>(); return g; } };
+		// The highest indexes TeachManager reads: card 30 (the crazy follower), icon 18, name 14.
+		fields["TeachManager.Teach_Sprite"] = new Field { Length = 31 };
+		fields["TeachManager.iconEnemy"] = new Field { Length = 19 };
+		fields["TeachManager.nameEnemy"] = new Field { Length = 15 };
 		fields["PanelUIController.OnSellItems"] = new Field { Length = 7, Make = i => Named("OnSellItems" + i) };
 		fields["PanelUIController.OnSellIAP"] = new Field { Length = 6, Make = i => Named("OnSellIAP" + i) };
 		fields["PanelUIController.equipUIPanel"] = own(typeof(EquipUIController));

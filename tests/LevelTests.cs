@@ -5,13 +5,21 @@ using Xunit;
 /// <summary>The level scene (Demo): equip, talents, play, the end of a level, the level-5 gate and the animals' launcher.</summary>
 public class LevelTests
 {
-	/// <summary>A first-run session in the level scene (level 1 starts itself), the enemy card tapped away.</summary>
+	/// <summary>A first-run session in the level scene (level 1 starts itself), the tutorial and enemy cards tapped away.</summary>
 	static Session Demo(int level = 1)
 	{
 		Session s = new Session();
 		Session.Data.m_CurrentSelectLevel = level;
-		s.Run("scene Demo", "wait 3", "tap 0 0", "wait 1");
+		s.Run("scene Demo", "wait 3", "tap 0 0", "wait 3");
+		TapCard(s);
 		return s;
+	}
+
+	/// <summary>Taps away the tutorial card the game shows (it takes a tap after 1.5 s) and lets it close.</summary>
+	static void TapCard(Session s)
+	{
+		s.Run("wait 0.1");
+		if (Session.Data.m_bTeachStopGame) s.Run("wait 1.5", "tap 0 0", "wait 1");
 	}
 
 	/// <summary>Puts a dog in the free slot (the choose panel's handler) and restarts the level.</summary>
@@ -72,6 +80,7 @@ public class LevelTests
 		Assert.Equal(1, EnemyManager.m_pInstance.m_CurrentSpawnCounter);
 		Assert.True(first.transform.position.y < Common.ENEMY_SPAWN_TOP, "the enemy walks towards the fence");
 		Hit(first, 10000);
+		TapCard(s);
 		s.Run("wait 5");
 		Assert.Equal(2, EnemyManager.m_pInstance.m_CurrentSpawnCounter);
 		EnemyBase second = Assert.Single(Enemies());
@@ -95,6 +104,7 @@ public class LevelTests
 		Assert.Equal("Untagged", e.tag);
 		Assert.True(ItemManager.m_pInstance.IsHaveDropItem() || GameObject.FindGameObjectsWithTag("Item").Any(g => g.collider.enabled
 			&& g.GetComponent<ItemBase>().m_ItemType == ITEM_TYPE.Item_Gold), "gold dropped");
+		TapCard(s);
 		s.Run("wait 3.5");
 		Assert.DoesNotContain(e, Enemies());
 		Assert.Equal(killed + 1, Session.Data.m_DestroyEnemies);
@@ -136,6 +146,7 @@ public class LevelTests
 		for (int i = 0; i < 200 && EnemyManager.m_pInstance.m_CurrentSpawnCounter < 6; i++)
 		{
 			foreach (EnemyBase e in Enemies().Where(e => e.m_CurrentState != ENEMY_STATE.ENEMY_DIE)) Hit(e, 10000);
+			TapCard(s);
 			s.Run("wait 1");
 		}
 		Assert.False(EnemyManager.m_pInstance.m_bGameOver, "the last wave still walks");
@@ -258,9 +269,25 @@ public class LevelTests
 		Flick(s, e.transform.position.x, e.transform.position.y - 20);
 		s.Run("wait 2");
 		Assert.Equal(1f, NPCManager.m_pInstance.HitRate);
+		TapCard(s);
 		s.Run("wait 4");
 		Flick(s, 300, 100);
 		s.Run("wait 3");
 		Assert.Equal(0.5f, NPCManager.m_pInstance.HitRate);
+	}
+
+	[Fact]
+	public void LevelThreesTutorialCardTakesATapAndItsClosingGivesTheStarterReward()
+	{
+		Session s = new Session();
+		Session.Data.m_CurrentSelectLevel = 3;
+		int gold = Session.Data.m_GlobleMoney, gem = Session.Data.m_GlobleGem;
+		s.Run("scene Demo", "wait 3");
+		Assert.True(Session.Data.m_bTeachStopGame);
+		s.Run("tap 0 0", "wait 1");
+		Assert.False(Session.Data.m_bTeachStopGame);
+		s.Run("event Teach EndAnimtionOver");
+		Assert.Equal(gold + 350, Session.Data.m_GlobleMoney);
+		Assert.Equal(gem + 18, Session.Data.m_GlobleGem);
 	}
 }
