@@ -185,6 +185,13 @@ public partial class GameHost
 			O(typeof(LauncherController), null, go => go.transform.position = global::Common.SHOOT_START_POS, SpriteArt),
 			// The tutorial card: a tap on it (its tag) closes it; the box covers the screen and lies nearest.
 			Boxed("TeachManager", "Teach", new[] { typeof(TeachManager) }.Concat(SpriteArt).ToArray(), new Vector3(0, 0, -50), V(640, 960, 10)),
+			// The new-character card, tapped away as the tutorial card is (its own tag), nearer still.
+			Boxed("NPCActiveManager", "NPCActive", new[] { typeof(NPCActiveManager) }.Concat(SpriteArt).ToArray(), new Vector3(0, 0, -60), V(640, 960, 10)),
+			// The gem-for-a-random-item button under the bag slots (added past the fill: the scene leaves the item it carries empty),
+			// the pause button (its animation events) and the help panel's picture.
+			Boxed("RandomItem", null, SpriteArt, new Vector3(265, 25, 0), V(80, 80), go => go.AddComponent<ItemRandom>()),
+			new Obj { Name = "PauseButton", Types = new[] { typeof(GamePlayOption) }.Concat(SpriteArt).ToArray(), Setup = go => go.GetComponent<GamePlayOption>().surviveOrDemoName = Application.loadedLevelName },
+			O(typeof(HelpImage), null, null, SpriteArt),
 			// The playfield's edges: the fence the enemies break, the side walls, the dead line above the view.
 			Boxed("Fence", "Fence", new[] { typeof(Fence) }.Concat(SpriteArt).ToArray(), new Vector3(0, -160, 0), V(640, 60)),
 			Boxed("LeftWall", "Wall", new Type[0], new Vector3(-320, 0, 0), V(40, 1200)),
@@ -247,7 +254,7 @@ public partial class GameHost
 		fields["GameUIController.enemyManager"] = own(typeof(EnemyManager));
 		fields["GameUIController.panelUIController"] = own(typeof(PanelUIController));
 		fields["GameUIController.statusBar"] = own(typeof(StatusTopBarControler));
-		fields["GameUIController.WinStars"] = new Field { Length = 3, Make = i => { GameObject g = Art("WinStar" + i); g.AddComponent<Animation>(); return g; } };
+		fields["GameUIController.WinStars"] = new Field { Length = 3, Make = i => { GameObject g = Art("WinStar" + i); g.AddComponent<Animation>(); g.AddComponent<WinStarController>(); return g; } };
 		fields["PanelUIController.OnSellItems"] = new Field { Length = 7, Make = i => Named("OnSellItems" + i) };
 		fields["PanelUIController.OnSellIAP"] = new Field { Length = 6, Make = i => Named("OnSellIAP" + i) };
 		fields["PanelUIController.equipUIPanel"] = own(typeof(EquipUIController));
@@ -268,6 +275,19 @@ public partial class GameHost
 		fields["EnemyManager.m_LeftWall"] = new Field { Make = i => Named("LeftWall") };
 		fields["EnemyManager.m_RightWall"] = new Field { Make = i => Named("RightWall") };
 		fields["EnemyManager.m_Fence"] = own(typeof(Fence));
+		fields["ItemManager.m_RandomItemObject"] = new Field { Make = i => Named("RandomItem") };
+		fields["GameUIController.optionBtnAnim"] = new Field { Make = i => Named("PauseButton") };
+		fields["LauncherController.m_pLauncherPad"] = new Field
+		{
+			Make = i =>
+			{
+				GameObject g = Art("LauncherPad");
+				g.AddComponent<LauncherPad>();
+				g.transform.parent = With(typeof(LauncherController)).transform;
+				g.transform.localPosition = Vector3.zero;
+				return g;
+			}
+		};
 
 		fields["EnemyManager.EnemyData"] = new Field
 		{

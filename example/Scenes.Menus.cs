@@ -58,7 +58,9 @@ public partial class GameHost
 			new Obj { Name = "loadingPanel", Types = new[] { typeof(LoaderSceneUIController) } },
 			MenuTile("Cow", "NPC", 0, -280, 60, 60, typeof(NPCMainMenu), Cow),
 			MenuTile("PlayButton", "MainMenuPlay", 0, 120, 160, 100, null, go => go.GetComponent<BoxCollider>().isTrigger = true),
-			MenuTile("SurviveButton", "MainMenuSurvive", 250, 120, 160, 100, null, go => go.GetComponent<BoxCollider>().isTrigger = true),
+			MenuTile("SurviveButton", "MainMenuSurvive", 250, 120, 160, 100, typeof(MainMenuBtnSurvive), go => go.GetComponent<BoxCollider>().isTrigger = true),
+			O(typeof(MainSurviceLock)),
+			O(typeof(MainMenuBtnFreeGold), null, null, typeof(SpriteRenderer), typeof(SpriteAnimation)),
 			O(typeof(TempDebugAddLevel)),
 			O(typeof(fps), null, null, typeof(BitmapFontTextRenderer))));
 	}

@@ -62,6 +62,11 @@ public partial class GameHost
 			levels.Add(l);
 		}
 		levels.Add(O(typeof(MainLevel)));
+		// The equip panel's second companion chooser (its messages go to the UIController, the equip panel here), hidden until opened.
+		levels.Add(new Obj { Name = "chooseFriendPanel", Types = new Type[0], Setup = go => go.SetActiveRecursively(false) });
+		foreach (NPC_TYPE t in new[] { NPC_TYPE.NPC_BEAR, NPC_TYPE.NPC_TURULE, NPC_TYPE.NPC_SKUNK, NPC_TYPE.NPC_RHINO, NPC_TYPE.NPC_HEDGEHOG })
+			levels.Add(new Obj { Name = "FriendChoose2" + t, Tag = "ChooseNPC", Types = new[] { typeof(FriendChoose2), typeof(SpriteRenderer), typeof(SpriteAnimation) },
+				Setup = go => { go.GetComponent<FriendChoose2>().m_Type = t; go.transform.parent = SceneObject("chooseFriendPanel").transform; } });
 		levels.Add(O(typeof(EquipUIController), "UIController", null, typeof(BettingUIController)));
 		scenes["ChooseLevel"] = Common(levels.ToArray());
 
@@ -78,7 +83,7 @@ public partial class GameHost
 
 		// Survive: the level playfield, its panels and prefabs as in Demo, run by the survive controllers
 		// instead of the level's (MenuDemoController, GameUIController and its timer).
-		Type[] levelOnly = { typeof(MenuDemoController), typeof(GameUIController), typeof(GameTimer) };
+		Type[] levelOnly = { typeof(MenuDemoController), typeof(GameUIController), typeof(GameTimer), typeof(NPCActiveManager) };
 		scenes["Survive"] = scenes["Demo"].Where(o => !o.Types.Intersect(levelOnly).Any())
 			.Concat(new[] { O(typeof(MenuSurviveController)), O(typeof(SurviveUIController), "UIController") }).ToArray();
 
@@ -131,6 +136,7 @@ public partial class GameHost
 		fields["MenuSurviveController.musicController"] = own(typeof(MusicController));
 		fields["SurviveUIController.enemyManager"] = own(typeof(EnemyManager));
 		fields["SurviveUIController.panelUIController"] = own(typeof(PanelUIController));
+		fields["SurviveUIController.optionBtnAnim"] = new Field { Make = i => SceneObject("PauseButton") };
 		// The betting item prefab: a trigger box the animals hit, with its score text.
 		fields["BettingManager.m_pBettingItemModel"] = new Field { Make = i => BettingItemPrefab() };
 	}

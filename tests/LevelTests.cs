@@ -171,6 +171,7 @@ public class LevelTests
 	{
 		Session s = Demo(5);
 		PlayWithDog(s);
+		s.Run("event NPCActive StartAnimtionOver", "tap 0 0", "event NPCActive EndAnimtionOver");
 		int gold = Session.Data.m_GlobleMoney;
 		KillAll(s, 60);
 		Assert.Equal(1, Session.Data.BuyGameStep);
@@ -262,5 +263,33 @@ public class LevelTests
 		Flick(s, 300, 100);
 		s.Run("wait 3");
 		Assert.Equal(0.5f, NPCManager.m_pInstance.HitRate);
+	}
+
+	[Fact]
+	public void TheRandomItemButtonTakesAGemAndHoldsTheItemFirstAlwaysWind()
+	{
+		Session s = Demo(4);
+		PlayWithDog(s);
+		s.Run("wait 1.5", "tap 0 0", "wait 1", "press AddGem 1", "tap 265 25", "wait 0.1");
+		Assert.Equal(0, Session.Data.m_GlobleGem);
+		ItemRandom button = ItemManager.m_pInstance.m_RandomItemObject.GetComponent<ItemRandom>();
+		Assert.Equal(RANDOMITEM_STATE.HAVE_ITEM, button.m_State);
+		Assert.Equal(ITEM_TYPE.Item_Wind, button.m_CurrentItem.GetComponent<ItemBase>().m_ItemType);
+	}
+
+	[Fact]
+	public void LevelTwoFirstShowsTheBearCardTillTappedThenTheManualHasTheBear()
+	{
+		Session s = Demo(2);
+		PlayWithDog(s);
+		Assert.True(Session.Data.m_bTeachStopGame);
+		s.Run("event NPCActive StartAnimtionOver", "tap 0 0");
+		Assert.True(NPCActiveManager.m_pIns.GetComponent<EasyMotion2D.SpriteAnimation>().IsPlaying("NPCActiveEnd"));
+		s.Run("event NPCActive EndAnimtionOver");
+		Assert.False(Session.Data.m_bTeachStopGame);
+		s.Run("press Restart");
+		Assert.False(Session.Data.m_bTeachStopGame);
+		s.Run("scene Manual");
+		Assert.True(EngineHost.SceneObjects().First(g => g.name == "ManualNPC_BEAR").GetComponent<ManualNPC>().m_bUnLock);
 	}
 }

@@ -201,6 +201,11 @@ public class MenuDemoController:MonoBehaviour {
 		else if (GameRunningData.m_pIns.m_CurrentSelectLevel == 3 && GameRunningData.m_pIns.m_bUnlock_NPC_TEACH_2 == false && GameRunningData.m_pIns.m_bUnlock_NPC_TEACH_7 == true) {
 			TeachManager.m_pIns.InitGameTeach ();
 		}
+
+		// A level that unlocks a character shows its card and stops play until the card is tapped.
+		if (NPCActiveManager.m_pIns.Trigger (NPCActiveManager.m_pIns.CheckBeActivedNPC (GameRunningData.m_pIns.m_CurrentSelectLevel))) {
+			NPCActiveManager.m_pIns.PauseGame (true);
+		}
 		// Unloads assets that nothing references any more after the teardown.
 		StartCoroutine (UnloadUnuseResource ());
 	}

@@ -211,6 +211,7 @@ public class NPCActiveManager : MonoBehaviour {
 		if (evt.stringParameter == "EndAnimtionOver")
 		{
 			print("EndAnimtionOver");
+			PauseGame(false);
 		}
 	}
 }
