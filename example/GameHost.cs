@@ -54,7 +54,7 @@ public partial class GameHost
 				case "click": Click(string.Join(" ", a.Skip(1))); break;
 				case "tap": Tap(new Vector3(F(a[1]), F(a[2]), 0)); break;
 				case "drag": Drag(new Vector3(F(a[1]), F(a[2]), 0), new Vector3(F(a[3]), F(a[4]), 0)); break;
-				case "event": Event(a[1], a[2]); Wait(Frame); break;
+				case "event": Event(a[1], a[2], a.Length > 3 ? a[3] : "OnAnimEventTrigger"); Wait(Frame); break;
 				case "wait": Wait(F(a[1])); break;
 				case "state": Console.WriteLine(State()); break;
 				case "quit": Quit(); return false;
@@ -96,14 +96,14 @@ public partial class GameHost
 		if (GUI.TakeClick(caption)) Console.WriteLine("error: no button " + caption + " on the SDK panel");
 	}
 
-	/// <summary>The art's animation event to the active objects with that tag, or else with that name.</summary>
-	static void Event(string target, string name)
+	/// <summary>The art's animation event to the active objects with that tag, or else with that name, as the receiver the clip names.</summary>
+	static void Event(string target, string name, string receiver)
 	{
 		GameObject[] objs = GameObject.FindGameObjectsWithTag(target);
 		if (objs.Length == 0) objs = EngineHost.SceneObjects().Where(g => g.name == target && g.activeInHierarchy).ToArray();
 		SpriteAnimation[] anims = objs.Select(g => g.GetComponent<SpriteAnimation>()).Where(c => c != null).ToArray();
 		if (anims.Length == 0) Console.WriteLine("error: no animated object " + target);
-		foreach (SpriteAnimation anim in anims) anim.FireEvent(name);
+		foreach (SpriteAnimation anim in anims) anim.FireEvent(name, receiver);
 	}
 
 	static bool HasMethod(Type t, string name)
@@ -185,7 +185,7 @@ public partial class GameHost
 	void Fill(MonoBehaviour mb)
 	{
 		for (Type t = mb.GetType(); t != null && IsGame(t); t = t.BaseType)
-			foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
+			foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly).Where(f => !RuntimeFields.Contains(f.Name)))
 			{
 				Type ft = f.FieldType;
 				object v = f.GetValue(mb);
