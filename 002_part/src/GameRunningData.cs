@@ -306,10 +306,7 @@ public class GameRunningData : MonoBehaviour
 
   void Update()
   {
-    if (m_CurrentSelectLevel == m_ChapterOfLevel)
-    {
-    }
-    else if (m_CurrentSelectLevel > 16)
+    if (m_CurrentSelectLevel != m_ChapterOfLevel && m_CurrentSelectLevel > 16)
     {
       // Derives the chapter from the level in blocks of 16, rounding up: level 17 gives 17/16 = 1
       // remainder 1, so chapter 2; level 32 gives exactly 2, so chapter 2; level 33 gives chapter
@@ -324,7 +321,7 @@ public class GameRunningData : MonoBehaviour
         m_CurrentSelectChapter = chapter + 1;
       }
     }
-    else
+    else if (m_CurrentSelectLevel != m_ChapterOfLevel)
     {
       m_CurrentSelectChapter = 1;
     }
