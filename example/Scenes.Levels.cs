@@ -191,10 +191,11 @@ public partial class GameHost
 			Boxed("RandomItem", null, new[] { typeof(ItemRandom) }.Concat(SpriteArt).ToArray(), new Vector3(265, 25, 0), V(80, 80)),
 			new Obj { Name = "PauseButton", Types = new[] { typeof(GamePlayOption) }.Concat(SpriteArt).ToArray(), Setup = go => go.GetComponent<GamePlayOption>().surviveOrDemoName = Application.loadedLevelName },
 			O(typeof(HelpImage), null, null, SpriteArt),
-			// The playfield's edges: the fence the enemies break, the side walls, the dead line above the view.
+			// The playfield's edges: the fence the enemies break, the side walls (their inner faces at the screen's edges, so
+			// EnemyManager's wall limits, 80 inside them, leave the spawn columns ±260 free), the dead line above the view.
 			Boxed("Fence", "Fence", new[] { typeof(Fence) }.Concat(SpriteArt).ToArray(), new Vector3(0, -160, 0), V(640, 60)),
-			Boxed("LeftWall", "Wall", new Type[0], new Vector3(-320, 0, 0), V(40, 1200)),
-			Boxed("RightWall", "Wall", new Type[0], new Vector3(320, 0, 0), V(40, 1200)),
+			Boxed("LeftWall", "Wall", new Type[0], new Vector3(-340, 0, 0), V(40, 1200)),
+			Boxed("RightWall", "Wall", new Type[0], new Vector3(340, 0, 0), V(40, 1200)),
 			Boxed("DeadLine", "DeadLine", new Type[0], new Vector3(0, 560, 0), V(2000, 100)),
 			// The field's backdrop: the farthest box, so a drag over empty ground still reads a point.
 			Boxed("Ground", null, new Type[0], new Vector3(0, 0, 100), V(640, 960, 10), go => go.GetComponent<BoxCollider>().isTrigger = false),
@@ -279,6 +280,9 @@ public partial class GameHost
 		fields["EnemyManager.m_LeftWall"] = new Field { Make = i => Named("LeftWall") };
 		fields["EnemyManager.m_RightWall"] = new Field { Make = i => Named("RightWall") };
 		fields["EnemyManager.m_Fence"] = own(typeof(Fence));
+		// The gold and gem counters that a tapped drop flies to (a drop with no target dies unpaid).
+		fields["ItemManager.m_GoldTransform"] = new Field { Make = i => { GameObject g = Art("m_GoldTransform"); g.transform.position = global::Common.ITEM_GOLD_TRANS_TARGET; return g.transform; } };
+		fields["ItemManager.m_GemTransform"] = new Field { Make = i => { GameObject g = Art("m_GemTransform"); g.transform.position = global::Common.ITEM_GEM_TRANS_TARGET; return g.transform; } };
 		fields["ItemManager.m_RandomItemObject"] = new Field { Make = i => Named("RandomItem") };
 		fields["GameUIController.optionBtnAnim"] = new Field { Make = i => Named("PauseButton") };
 		fields["LauncherController.m_pLauncherPad"] = new Field

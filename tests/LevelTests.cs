@@ -54,9 +54,9 @@ public class LevelTests
 		Session s = Demo();
 		PlayWithDog(s);
 		int gold = Session.Data.m_GlobleMoney;
-		KillAll(s, 150);
-		s.Run("wait 2");
+		string printed = s.Printed(() => { KillAll(s, 150); s.Run("wait 2"); });
 		Assert.True(EnemyManager.m_pInstance.m_bGameOver);
+		Assert.Contains("[UMeng] Event LevelComplete {level=1-1}", printed);
 		Assert.True(GameUIController.usingIn.finishGameJudge);
 		Assert.True(Session.Data.m_GlobleMoney >= gold + 10);
 		s.Restart();
@@ -76,8 +76,11 @@ public class LevelTests
 		EnemyBase first = Assert.Single(Enemies());
 		Assert.Equal(1, EnemyManager.m_pInstance.m_CurrentSpawnCounter);
 		Assert.Equal(Common.ENEMY_SPAWN_MIN_X + plan.m_SpawnInfo[0].m_EnemyInfo[0].x * Common.ENEMY_SPAWN_ROW_WIDTH, first.transform.position.x, 1);
+		// The leftmost spawn column lies inside the walls' limits: an enemy there walks on.
+		first.transform.position = new Vector3(Common.ENEMY_SPAWN_MIN_X, first.transform.position.y, 0);
 		s.Run("wait 3");
 		Assert.Equal(1, EnemyManager.m_pInstance.m_CurrentSpawnCounter);
+		Assert.Contains(first, Enemies());
 		Assert.True(first.transform.position.y < Common.ENEMY_SPAWN_TOP, "the enemy walks towards the fence");
 		Hit(first, 10000);
 		TapCard(s);
@@ -108,6 +111,17 @@ public class LevelTests
 		s.Run("wait 3.5");
 		Assert.DoesNotContain(e, Enemies());
 		Assert.Equal(killed + 1, Session.Data.m_DestroyEnemies);
+	}
+
+	[Fact]
+	public void ATappedGoldDropFliesToTheGoldCounterAndPays()
+	{
+		Session s = Demo();
+		PlayWithDog(s);
+		ItemManager.m_pInstance.GetItemFromPool(ITEM_TYPE.Item_Gold, new Vector3(100, 100, 0)).SendMessage("SetNum", 30);
+		int gold = Session.Data.m_GlobleMoney;
+		s.Run("wait 0.5", "tap 100 100", "wait 2");
+		Assert.Equal(gold + 30, Session.Data.m_GlobleMoney);
 	}
 
 	[Fact]

@@ -106,13 +106,9 @@ public class SdkTests
 	{
 		Session s = new Session();
 		s.Run("scene Shop", "tap -300 150");
-		System.IO.TextWriter console = System.Console.Out;
-		System.IO.StringWriter printed = new System.IO.StringWriter();
-		System.Console.SetOut(printed);
-		try { s.Run("press Invoke_Buy"); }
-		finally { System.Console.SetOut(console); }
-		Assert.Contains("[Flurry] logEvent PurchaseMadeShop {Item=ZombieBomb}", printed.ToString());
-		Assert.Contains("[UMeng] Event PurchaseMadeShop {Item=ZombieBomb}", printed.ToString());
+		string printed = s.Printed(() => s.Run("press Invoke_Buy"));
+		Assert.Contains("[Flurry] logEvent PurchaseMadeShop {Item=ZombieBomb}", printed);
+		Assert.Contains("[UMeng] Event PurchaseMadeShop {Item=ZombieBomb}", printed);
 	}
 
 	[Fact]

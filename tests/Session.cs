@@ -27,5 +27,16 @@ public class Session
 	}
 
 	public void Run(params string[] lines) { foreach (string l in lines) Host.Run(l); }
+
+	/// <summary>Runs the lines and gives back what the session printed meanwhile.</summary>
+	public string Printed(Action run)
+	{
+		TextWriter console = Console.Out;
+		StringWriter printed = new StringWriter();
+		Console.SetOut(printed);
+		try { run(); }
+		finally { Console.SetOut(console); }
+		return printed.ToString();
+	}
 	public static GameRunningData Data { get { return GameRunningData.m_pIns; } }
 }

@@ -1016,8 +1016,9 @@ public class GameUIController : MonoBehaviour
 			Invoke ("OpenGiftPanel",1.0f);
 			
 			optionFinish.SetActiveRecursively (true);
-			// Incremented before PlayWinAnim and the LevelComplete event run. Both therefore see
-			// the next level's number; PlayWinAnim subtracts one to reach the won level.
+			// The LevelComplete event names the won level, read before the increment. PlayWinAnim
+			// runs after it and subtracts one to reach the won level.
+			string level = GetChapterAndLevelString(false);
 			GameRunningData.m_pIns.m_CurrentSelectLevel ++;
 			// The delay lets the finish panel open before the stars and rewards appear. The stars
 			// are hidden just above so they can be revealed one by one.
@@ -1026,7 +1027,6 @@ public class GameUIController : MonoBehaviour
 			MusicController.m_pIns.PlayMusicByIndex (1, false);
 			timeCounter.SetActiveRecursively(false);
 			Dictionary<string, string> TDParameters = new Dictionary<string,string> ();
-			string level = GetChapterAndLevelString(false);
 			TDParameters.Add ("level", level);
 			FlurryAndroid.logEvent ("LevelComplete",TDParameters);
 			Analytics.Event ("LevelComplete",TDParameters);
