@@ -170,6 +170,8 @@ public partial class GameHost
 			O(typeof(GameUIController), "UIController"),
 			O(typeof(PanelUIController), null, null, SpriteArt),
 			O(typeof(StatusTopBarControler)),
+			// The loading panel that the status bar's main-menu button goes through (the UI controller's ShowLoadingPanel).
+			new Obj { Name = "loadingPanel", Types = new[] { typeof(LoaderSceneUIController) } },
 			O(typeof(EquipUIController), "EquipUIController"),
 			O(typeof(TalentUIControler), null, go => go.GetComponent<TalentUIControler>().beSelectedJudge = new bool[TalentNames.Length]),
 			O(typeof(TalentNPCInfo)),
@@ -254,7 +256,11 @@ public partial class GameHost
 		fields["GameUIController.teachManager"] = own(typeof(TeachManager));
 		fields["GameUIController.enemyManager"] = own(typeof(EnemyManager));
 		fields["GameUIController.panelUIController"] = own(typeof(PanelUIController));
+		// The status bar the level's controller hides in play and shows in the menus; its main-menu button asks the scene's
+		// UI controller (the field is named for Survive's) to load the menu.
 		fields["GameUIController.statusBar"] = own(typeof(StatusTopBarControler));
+		fields["MenuDemoController.statusBarUIRoot"] = own(typeof(StatusTopBarControler));
+		fields["StatusTopBarControler.surviveUIController"] = new Field { Make = i => With(typeof(SurviveUIController)) ?? With(typeof(GameUIController)) };
 		fields["GameUIController.WinStars"] = new Field { Length = 3, Make = i => { GameObject g = Art("WinStar" + i); g.AddComponent<Animation>(); g.AddComponent<WinStarController>(); return g; } };
 		// The highest indexes TeachManager reads: card 30 (the crazy follower), icon 18, name 14.
 		fields["TeachManager.Teach_Sprite"] = new Field { Length = 31 };

@@ -135,6 +135,8 @@ public partial class GameHost
 		fields["MenuSurviveController.fence"] = own(typeof(Fence));
 		fields["MenuSurviveController.surviveSceneRoot"] = new Field { Make = i => PlayfieldRoot("surviveSceneRoot", false) };
 		fields["MenuSurviveController.musicController"] = own(typeof(MusicController));
+		fields["MenuSurviveController.statusBarUIRoot"] = own(typeof(StatusTopBarControler));
+		fields["SurviveUIController.statusBar"] = own(typeof(StatusTopBarControler));
 		fields["SurviveUIController.enemyManager"] = own(typeof(EnemyManager));
 		fields["SurviveUIController.panelUIController"] = own(typeof(PanelUIController));
 		fields["SurviveUIController.optionBtnAnim"] = new Field { Make = i => SceneObject("PauseButton") };

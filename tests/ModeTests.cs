@@ -105,6 +105,10 @@ public class ModeTests
 		s.Run("press Restart", "wait 10");
 		Assert.True(SurviveUIController.usingIn.CurrentWaveNum >= 1);
 		Assert.NotEmpty(EnemyManager.m_pInstance.m_AliveEnemyList);
+
+		// The round over, the status bar's main-menu button leaves through the loading panel.
+		s.Run("press msg_FnishGame false", "press Invoke_Menu", "press Invoke_MainMenu", "wait 3");
+		Assert.Equal("MainMenu", Application.loadedLevelName);
 	}
 
 	[Fact]

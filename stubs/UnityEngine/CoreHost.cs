@@ -346,9 +346,8 @@ namespace UnityEngine
 		{
 			MethodInfo m = Find(mb.GetType(), name, arg != null);
 			if (m == null) return false;
-			object[] args = m.GetParameters().Length == 0 ? new object[0] : new object[] { Convert(arg, m.GetParameters()[0].ParameterType) };
 			object result = null;
-			try { result = m.Invoke(mb, args); }
+			try { result = m.Invoke(mb, m.GetParameters().Length == 0 ? new object[0] : new object[] { Convert(arg, m.GetParameters()[0].ParameterType) }); }
 			catch (Exception e) { Report(e); }
 			if (result is IEnumerator routine) StartCoroutine(mb, routine);
 			return true;
@@ -357,7 +356,7 @@ namespace UnityEngine
 		static object Convert(object arg, Type type)
 		{
 			if (arg == null || type.IsInstanceOfType(arg)) return arg;
-			if (type.IsEnum) return Enum.ToObject(type, arg);
+			if (type.IsEnum) return arg is string ? Enum.Parse(type, (string)arg) : Enum.ToObject(type, arg);
 			if (arg is IConvertible && typeof(IConvertible).IsAssignableFrom(type)) return System.Convert.ChangeType(arg, type);
 			return arg;
 		}
@@ -366,8 +365,7 @@ namespace UnityEngine
 		{
 			MethodInfo m = Find(mb.GetType(), name, arg != null);
 			if (m == null) { Debug.LogError("Trying to call method " + mb.GetType().Name + "." + name + " which does not exist"); return null; }
-			object[] args = m.GetParameters().Length == 0 ? new object[0] : new object[] { Convert(arg, m.GetParameters()[0].ParameterType) };
-			try { return m.Invoke(mb, args); }
+			try { return m.Invoke(mb, m.GetParameters().Length == 0 ? new object[0] : new object[] { Convert(arg, m.GetParameters()[0].ParameterType) }); }
 			catch (Exception e) { Report(e); return null; }
 		}
 
