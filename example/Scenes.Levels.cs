@@ -189,8 +189,9 @@ public partial class GameHost
 			Boxed("TeachManager", "Teach", new[] { typeof(TeachManager) }.Concat(SpriteArt).ToArray(), new Vector3(0, 0, -50), V(640, 960, 10)),
 			// The new-character card, tapped away as the tutorial card is (its own tag), nearer still.
 			Boxed("NPCActiveManager", "NPCActive", new[] { typeof(NPCActiveManager) }.Concat(SpriteArt).ToArray(), new Vector3(0, 0, -60), V(640, 960, 10)),
-			// The gem-for-a-random-item button under the bag slots, the pause button (its animation events) and the help panel's picture.
-			Boxed("RandomItem", null, new[] { typeof(ItemRandom) }.Concat(SpriteArt).ToArray(), new Vector3(265, 25, 0), V(80, 80)),
+			// The gem-for-a-random-item button under the bag slots (a thin box, so the item it holds, 2 in front, takes the
+			// press), the pause button (its animation events) and the help panel's picture.
+			Boxed("RandomItem", null, new[] { typeof(ItemRandom) }.Concat(SpriteArt).ToArray(), new Vector3(265, 25, 0), V(80, 80, 10)),
 			new Obj { Name = "PauseButton", Types = new[] { typeof(GamePlayOption) }.Concat(SpriteArt).ToArray(), Setup = go => go.GetComponent<GamePlayOption>().surviveOrDemoName = Application.loadedLevelName },
 			O(typeof(HelpImage), null, null, SpriteArt),
 			// The playfield's edges: the fence the enemies break, the side walls (their inner faces at the screen's edges, so

@@ -321,6 +321,9 @@ public class LevelTests
 		ItemRandom button = ItemManager.m_pInstance.m_RandomItemObject.GetComponent<ItemRandom>();
 		Assert.Equal(RANDOMITEM_STATE.HAVE_ITEM, button.m_State);
 		Assert.Equal(ITEM_TYPE.Item_Wind, button.m_CurrentItem.GetComponent<ItemBase>().m_ItemType);
+		// The item lies in front of the button: a drag carries it onto the field, where it goes off.
+		s.Run("drag 265 25 0 50", "wait 1");
+		Assert.NotEqual(RANDOMITEM_STATE.HAVE_ITEM, button.m_State);
 	}
 
 	[Fact]
