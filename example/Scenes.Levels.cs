@@ -151,15 +151,29 @@ public partial class GameHost
 
 	static Vector3 V(float x, float y, float z = 20) { return new Vector3(x, y, z); }
 
-	/// <summary>The enemy of ENEMY_TYPE i (60 wide, the width EffectFreeze scales its ice by); the crazy one summons its followers.</summary>
+	/// <summary>
+	/// The enemy of ENEMY_TYPE i (60 wide, the width EffectFreeze scales its ice by). The summoners (crazy, nunchuck,
+	/// sword, queen) call the game's one helper class, the follower; the shooters carry their bullet with its type.
+	/// </summary>
 	static GameObject EnemyPrefab(int i)
 	{
 		if (EnemyClasses[i] == null) return null;
 		return LevelPrefab(EnemyClasses[i].Name, "Enemy", V(60, 80), go =>
 		{
-			go.GetComponent<EnemyBase>().m_EnemyType = (ENEMY_TYPE)i;
-			if (go.GetComponent<EnemyCrazy>() != null) go.GetComponent<EnemyCrazy>().m_Helper = EnemyPrefab((int)ENEMY_TYPE.ENEMY_CRAZYFOLLOWER);
+			EnemyBase enemy = go.GetComponent<EnemyBase>();
+			enemy.m_EnemyType = (ENEMY_TYPE)i;
+			FieldInfo helper = EnemyClasses[i].GetField("m_Helper"), bullet = EnemyClasses[i].GetField("m_BulletNormal");
+			if (helper != null) helper.SetValue(enemy, EnemyPrefab((int)ENEMY_TYPE.ENEMY_CRAZYFOLLOWER));
+			if (bullet != null) bullet.SetValue(enemy, BulletPrefab((ENEMY_TYPE)i));
 		}, EnemyClasses[i]);
+	}
+
+	/// <summary>A shooter's bullet: the indigenous and the fire fighter's by their bullet types; the queen's takes hits as an enemy.</summary>
+	static GameObject BulletPrefab(ENEMY_TYPE shooter)
+	{
+		Type type = shooter == ENEMY_TYPE.ENEMY_INDIGENOUS ? typeof(IndigenousBullet) : shooter == ENEMY_TYPE.ENEMY_QUEENFIGHTER ? typeof(EnemyFirefightBullet) : typeof(QueenBullet);
+		return LevelPrefab(type.Name, "EnemyBullet", V(20, 20), go => go.GetComponent<EnemyBase>().m_EnemyType =
+			shooter == ENEMY_TYPE.ENEMY_INDIGENOUS ? ENEMY_TYPE.ENEMY_INDIGENOUS_BULLET : shooter == ENEMY_TYPE.ENEMY_QUEENFIGHTER ? ENEMY_TYPE.ENEMY_QUEENFIGHTER_BULLET : ENEMY_TYPE.ENEMY_BASE, type);
 	}
 
 	partial void LevelScenes(Dictionary<string, Obj[]> scenes)
@@ -309,9 +323,6 @@ public partial class GameHost
 			Length = EnemyClasses.Length,
 			Make = i => EnemyPrefab(i),
 		};
-		fields["Firefighter.m_BulletNormal"] = new Field { Make = i => LevelPrefab("FirefightBullet", "EnemyBullet", V(20, 20), null, typeof(EnemyFirefightBullet)) };
-		fields["Indigenous.m_BulletNormal"] = new Field { Make = i => LevelPrefab("IndigenousBullet", "EnemyBullet", V(20, 20), null, typeof(IndigenousBullet)) };
-		fields["EnemyQueen.m_BulletNormal"] = new Field { Make = i => LevelPrefab("QueenBullet", "EnemyBullet", V(20, 20), null, typeof(QueenBullet)) };
 		fields["NPCManager.NPCData"] = new Field
 		{
 			Length = NPCClasses.Length,

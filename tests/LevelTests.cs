@@ -124,6 +124,31 @@ public class LevelTests
 		Assert.Equal(gold + 30, Session.Data.m_GlobleMoney);
 	}
 
+	/// <summary>An enemy of the type as the manager spawns one (its prefab), at a point of the field.</summary>
+	static EnemyBase Spawn(ENEMY_TYPE type, float x, float y)
+	{
+		GameObject g = (GameObject)Object.Instantiate(EnemyManager.m_pInstance.EnemyData[(int)type], new Vector3(x, y, 0), Quaternion.identity);
+		EnemyManager.m_pInstance.AddEnemy(g);
+		return g.GetComponent<EnemyBase>();
+	}
+
+	[Fact]
+	public void ShootersHitTheFenceWithTheirBulletsAndSummonersCallHelpers()
+	{
+		Session s = Demo(4);
+		PlayWithDog(s);
+		EnemyBase shooter = Spawn(ENEMY_TYPE.ENEMY_INDIGENOUS, 100, 300);
+		for (int i = 0; i < 20 && shooter.m_CurrentState != ENEMY_STATE.ENEMY_SKILL; i++) { TapCard(s); s.Run("wait 0.5"); }
+		Fence fence = GameObject.FindWithTag("Fence").GetComponent<Fence>();
+		int hp = fence.m_HP;
+		s.Run("event Enemy Attack", "wait 1", "event EnemyBullet Attack", "wait 0.5");
+		Assert.True(fence.m_HP < hp, "the bullet struck the fence");
+
+		Spawn(ENEMY_TYPE.ENEMY_NUNCHUCK, -100, 300);
+		s.Run("wait 3.5");
+		Assert.Equal(2, Enemies().Count(e => e is LittleCrazy));
+	}
+
 	[Fact]
 	public void DropsFollowTheShuffleBagOneRoundAtATime()
 	{

@@ -103,6 +103,8 @@ namespace UnityEngine
 
 		static List<MonoBehaviour> Runnable() { return s_Behaviours.ToList(); }
 		static bool Runs(MonoBehaviour mb) { return !mb.m_Destroyed && mb.m_Awoken && mb.enabled && mb.gameObject.activeInHierarchy; }
+		/// <summary>An object made this frame whose scripts have not had their Start yet (Unity starts them before its first physics step).</summary>
+		internal static bool Unstarted(GameObject go) { return go.GetComponents<MonoBehaviour>().Any(mb => !mb.m_Started && Runs(mb)); }
 
 		static void Guard(Action a)
 		{

@@ -138,8 +138,9 @@ namespace UnityEngine
 		}
 
 		// Called by the core once per frame after Update: OnTriggerEnter to both objects the first frame
-		// two boxes overlap in x/y (one of them a trigger), OnTriggerExit when they part. A pair whose
-		// collider is destroyed, disabled or deactivated is dropped without a message.
+		// two boxes overlap in x/y (one of them a trigger; an object made this frame joins the next),
+		// OnTriggerExit when they part. A pair whose collider is destroyed, disabled or deactivated is
+		// dropped without a message.
 		internal static void StepTriggers()
 		{
 			List<Collider> live = new List<Collider>();
@@ -147,7 +148,7 @@ namespace UnityEngine
 			List<Vector3> extents = new List<Vector3>();
 			foreach (Collider c in EngineHost.AllComponents<Collider>())
 			{
-				if (!IsLive(c))
+				if (!IsLive(c) || EngineHost.Unstarted(c.gameObject))
 					continue;
 				Vector3 center, ext;
 				c.GetWorldBox(out center, out ext);
