@@ -370,7 +370,7 @@ public partial class GameHost
 			+ "  wave " + EnemyManager.m_pInstance.m_CurrentSpawnCounter + "  over " + EnemyManager.m_pInstance.m_bGameOver
 			+ "  timeScale " + Time.timeScale + "  teachStop " + GameRunningData.m_pIns.m_bTeachStopGame
 			+ "\nenemies: " + string.Join(" ", (EnemyManager.m_pInstance.m_AliveEnemyList ?? new List<GameObject>()).Where(g => g != null).Select(g =>
-				{ EnemyBase e = g.GetComponent<EnemyBase>(); return e.m_EnemyType + at(g) + " hp " + e.m_HP + " " + e.m_CurrentState; }))
+				{ EnemyBase e = g.GetComponent<EnemyBase>(); return e.GetType().Name + at(g) + " hp " + e.m_HP + " " + e.m_CurrentState; }))
 			+ "\nanimals: " + (NPCManager.m_pInstance == null ? "" : string.Join(" ", (NPCManager.m_pInstance.m_AliveNPCList ?? new List<GameObject>()).Where(g => g != null).Select(g =>
 				{ NPCBase n = g.GetComponent<NPCBase>(); return n.m_Tpye + at(g) + " " + n.m_CurrentState; }))
 				+ "  canDrag " + NPCManager.m_pInstance.CanDrag + "  hitRate " + NPCManager.m_pInstance.HitRate)
