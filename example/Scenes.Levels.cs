@@ -171,9 +171,10 @@ public partial class GameHost
 	/// <summary>A shooter's bullet: the indigenous and the fire fighter's by their bullet types; the queen's takes hits as an enemy.</summary>
 	static GameObject BulletPrefab(ENEMY_TYPE shooter)
 	{
-		Type type = shooter == ENEMY_TYPE.ENEMY_INDIGENOUS ? typeof(IndigenousBullet) : shooter == ENEMY_TYPE.ENEMY_QUEENFIGHTER ? typeof(EnemyFirefightBullet) : typeof(QueenBullet);
-		return LevelPrefab(type.Name, "EnemyBullet", V(20, 20), go => go.GetComponent<EnemyBase>().m_EnemyType =
-			shooter == ENEMY_TYPE.ENEMY_INDIGENOUS ? ENEMY_TYPE.ENEMY_INDIGENOUS_BULLET : shooter == ENEMY_TYPE.ENEMY_QUEENFIGHTER ? ENEMY_TYPE.ENEMY_QUEENFIGHTER_BULLET : ENEMY_TYPE.ENEMY_BASE, type);
+		bool indigenous = shooter == ENEMY_TYPE.ENEMY_INDIGENOUS, fighter = shooter == ENEMY_TYPE.ENEMY_QUEENFIGHTER;
+		Type type = indigenous ? typeof(IndigenousBullet) : fighter ? typeof(EnemyFirefightBullet) : typeof(QueenBullet);
+		ENEMY_TYPE kind = indigenous ? ENEMY_TYPE.ENEMY_INDIGENOUS_BULLET : fighter ? ENEMY_TYPE.ENEMY_QUEENFIGHTER_BULLET : ENEMY_TYPE.ENEMY_BASE;
+		return LevelPrefab(type.Name, "EnemyBullet", V(20, 20), go => go.GetComponent<EnemyBase>().m_EnemyType = kind, type);
 	}
 
 	partial void LevelScenes(Dictionary<string, Obj[]> scenes)
