@@ -101,6 +101,7 @@ public class ArchievementDescriptionController : MonoBehaviour {
 		{
 			spriteRenderer.enabled = true;
 			collider.enabled = true;
+			CancelInvoke("ResetShowState");
 			m_IsShowing = true;
 			m_CurrentShowTime = 0.0f;
 			spriteAnimation.StopAll();
