@@ -35,6 +35,8 @@ public class BettingManager : MonoBehaviour {
 	/// and is 0 while a stop is active.
 	/// </summary>
 	public float m_SpeedAdjust						= 1.0f;
+	private float m_SpeedBeforeStop					= 1.0f;
+	private int m_StopCount							= 0;
 	private void Awake()
 	{
 		m_pInstance = this;
@@ -98,26 +100,40 @@ public class BettingManager : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Zeroes the speed for 5 s, then sets it to exactly 1.0 instead of restoring the earlier
-	/// value. Pending speed-up or speed-down timers still fire afterwards. For example: speed-up
-	/// gives 1.5, stop gives 0, after 5 s it is 1.0, and when the speed-up's 10 s timer fires it
-	/// becomes 0.5.
+	/// Zeroes the speed for 5 s, then restores the earlier value. Speed-up or speed-down timers
+	/// that fire during a stop adjust the value to be restored. Overlapping stops keep the speed
+	/// at 0 until the last one ends.
 	/// </summary>
 	public void msg_Stop(){
+		if ( m_StopCount == 0 ){
+			m_SpeedBeforeStop = m_SpeedAdjust;
+		}
+		m_StopCount++;
 		m_SpeedAdjust = 0;
 		Invoke ("ResetSpeed", 5.0f);
 	}
 
 	private void SpeedUp(){
+		if ( m_StopCount > 0 ){
+			m_SpeedBeforeStop += 0.5f;
+			return;
+		}
 		m_SpeedAdjust += 0.5f;
 	}
 
 	private void SpeedDown(){
+		if ( m_StopCount > 0 ){
+			m_SpeedBeforeStop -= 0.5f;
+			return;
+		}
 		m_SpeedAdjust -= 0.5f;
 	}
 
 	private void ResetSpeed(){
-		m_SpeedAdjust = 1.0f;
+		m_StopCount--;
+		if ( m_StopCount == 0 ){
+			m_SpeedAdjust = m_SpeedBeforeStop;
+		}
 	}
 	#endregion
 
