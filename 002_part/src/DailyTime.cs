@@ -46,7 +46,22 @@ public class DailyTime : MonoBehaviour
         if (www.error == null)
         {
             Debug.Log(www.text);
-            m_currentDateTime = GetCurrentDateTime(www);
+            bool parsed = true;
+            try
+            {
+                m_currentDateTime = GetCurrentDateTime(www);
+            }
+            catch (Exception e)
+            {
+                Debug.Log("Read time error: " + e.Message);
+                parsed = m_bDebug;
+            }
+            if (!parsed)
+            {
+                m_getInternetTimeResult = -1;
+                m_getInternetOver = true;
+                yield break;
+            }
             if (m_bDebug)
             {
                 // In debug mode the server date is replaced by today's local date at midnight,
