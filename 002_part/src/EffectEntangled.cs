@@ -62,6 +62,7 @@ public class EffectEntangled : EffectBase
 		else
 		{
 			Debug.LogError( "m_EffectedEnemy == null at UpdateEffect in EffectEntangled" );
+			Remove();
 		}
 	}
 	
