@@ -73,9 +73,11 @@ public class EffectKetchup : EffectBase
     void OnTriggerExit(Collider other)
     {
         if (other.gameObject.tag == "Enemy") {
-            // An enemy that leaves gets its speed back but stays in the list, so a later revert
-            // sends it the restore message again.
-            RevertEnemy(other.gameObject);
+            // An enemy that leaves gets its speed back and is dropped from the list, so a later
+            // revert does not send it the restore message again.
+            if (m_AffectedEnemies.Remove(other.gameObject)) {
+                RevertEnemy(other.gameObject);
+            }
         }
     }
 
@@ -93,10 +95,6 @@ public class EffectKetchup : EffectBase
         // Count equals i only when the loop found no match, so each enemy is slowed at most once.
         if (m_AffectedEnemies.Count == i)
         {
-            // Added before the state checks, so enemies that are skipped here still get a restore
-            // message on revert.
-            m_AffectedEnemies.Add(enemy);
-
             EnemyBase script = (EnemyBase)enemy.GetComponent("EnemyBase");
 
             if (script == null)
@@ -113,6 +111,10 @@ public class EffectKetchup : EffectBase
             if (script.IsPeg()) {
                 return false;
             }
+
+            // Added after the state checks, so only enemies that are slowed get a restore
+            // message on revert.
+            m_AffectedEnemies.Add(enemy);
 
             MsgSpeedDown msgSpeedDown = new MsgSpeedDown();
             // The slow is the base speed times the factor; a base of 100 at 0.3 gives -30.
