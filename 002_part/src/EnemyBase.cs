@@ -562,7 +562,7 @@ public class EnemyBase : MonoBehaviour
 			m_HP = m_HP + (int)(wave * (m_HP * 0.1f));
 			
 			//生存模式下 移动速度不定，波数每次增加移动速度不定之10%
-			m_MoveSpeed = m_MoveSpeed + (int)(wave * 0.1f) * m_MoveSpeed;
+			m_MoveSpeed = m_MoveSpeed + wave * 0.1f * m_MoveSpeed;
 			
 			Debug.Log("survive:::hp:::::::"+m_HP+"::::::m_MoveSpeed::::::"+m_MoveSpeed);
 		}
