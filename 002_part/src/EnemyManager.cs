@@ -427,9 +427,9 @@ public class EnemyManager : MonoBehaviour
 			
 			if(num == Common.SPAWN_TYPE_RANDOM)	//SPAWN_TYPE_RANDOM
 			{
-				// The seed comes from the entry index times the frame time in milliseconds. At i =
-				// 0 it is always 0, and with a frame time of 0.016 s, i = 3 gives seed 48.
-				Random.seed = (int)(i * Time.deltaTime * 1000);
+				// The seed comes from the system tick count plus the entry index, so it differs
+				// between waves and between entries of one wave.
+				Random.seed = System.Environment.TickCount + i;
 				if(m_SpawnNumList.Count == 0)
 				{
 					m_SpawnNumList.Add(0);
