@@ -67,8 +67,9 @@ public class EnemyStateFly : EnemyStateBase
             return;
         }
 
-        // Speed is forced to 700 every frame, overriding any earlier value.
-        m_Enemy.m_MoveSpeed = 700.0f;
+        // Speed is forced to 700 every frame until the fence stops the enemy.
+        if (m_RotationSpeed != 0.0f)
+            m_Enemy.m_MoveSpeed = 700.0f;
         m_Enemy.transform.position += m_Enemy.m_Direction * m_Enemy.m_MoveSpeed * Time.deltaTime;
         m_Enemy.transform.Rotate(new Vector3(0.0f, 0.0f, 1.0f), m_RotationSpeed * Time.deltaTime);
 
