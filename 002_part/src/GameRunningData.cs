@@ -363,8 +363,8 @@ public class GameRunningData : MonoBehaviour
     {
       AudioManager.m_pIns.m_MusicVolume = 0.0f;
     }
-    // The pause call receives the on/off state itself, and the sound switch below makes the same
-    // call, so whichever switch changes last decides that state for both.
+    // The pause call receives the music on-state, and the sound switch below passes the same
+    // music state, so the pause always follows the music switch.
     AudioManager.m_pIns.SetPause(bState);
   }
 
@@ -380,7 +380,7 @@ public class GameRunningData : MonoBehaviour
     {
       AudioManager.m_pIns.m_SoundVolume = 0.0f;
     }
-    AudioManager.m_pIns.SetPause(bState);
+    AudioManager.m_pIns.SetPause(m_bMusicOn);
   }
 
   // 是否音乐开启
