@@ -840,7 +840,10 @@ public class GameUIController : MonoBehaviour
 	/// </summary>
 	public void Invoke_MakesureRestartWhenFinish() 
 	{
-		GameRunningData.m_pIns.m_CurrentSelectLevel--;
+		if (!m_bFinishLevelRewound) {
+			GameRunningData.m_pIns.m_CurrentSelectLevel--;
+			m_bFinishLevelRewound = true;
+		}
 		
 		optionFinish.SetActiveRecursively (false);
 		optionFailedLevel1.SetActiveRecursively (false);
@@ -857,7 +860,8 @@ public class GameUIController : MonoBehaviour
 
 	/// <summary>
 	/// Reopens the overlay that matches why play stopped. That is none for an ordinary pause,
-	/// otherwise the finish panel, or the level-1 or general failure panel.
+	/// otherwise the finish panel, or the level-1 or general failure panel. A restart cancelled on
+	/// the finish panel gives back the level step that Invoke_MakesureRestartWhenFinish took.
 	/// </summary>
 	public void Invoke_MakeSureResume ()
 	{
@@ -866,6 +870,10 @@ public class GameUIController : MonoBehaviour
 			optionFinish.SetActiveRecursively (false);
 			optionFailed.SetActiveRecursively (false);
 		} else if (finishGameJudge) {
+			if (m_bFinishLevelRewound) {
+				GameRunningData.m_pIns.m_CurrentSelectLevel++;
+				m_bFinishLevelRewound = false;
+			}
 			optionFinish.SetActiveRecursively (true);
 		} else if (GameRunningData.m_pIns.m_CurrentSelectLevel == 1) {
 			optionFailedLevel1.SetActiveRecursively (true);
@@ -1020,6 +1028,7 @@ public class GameUIController : MonoBehaviour
 			// runs after it and subtracts one to reach the won level.
 			string level = GetChapterAndLevelString(false);
 			GameRunningData.m_pIns.m_CurrentSelectLevel ++;
+			m_bFinishLevelRewound = false;
 			// The delay lets the finish panel open before the stars and rewards appear. The stars
 			// are hidden just above so they can be revealed one by one.
 			Invoke ("PlayWinAnim", 0.5f);
@@ -1064,7 +1073,10 @@ public class GameUIController : MonoBehaviour
 		// level just won. The stored state is the star count plus one, so 2..4 means cleared and 0
 		// means locked.
 		GameRunningData.m_pIns.m_CurrentSelectLevel--;
-		GameRunningData.m_pIns.m_LevelState[GameRunningData.m_pIns.m_CurrentSelectLevel-1] = Result+1;
+		int prevState = GameRunningData.m_pIns.m_LevelState[GameRunningData.m_pIns.m_CurrentSelectLevel-1];
+		if (prevState < 2 || prevState > 4 || Result + 1 > prevState) {
+			GameRunningData.m_pIns.m_LevelState[GameRunningData.m_pIns.m_CurrentSelectLevel-1] = Result+1;
+		}
 		// Unlocks the following level only if it is still locked (state 0), so replaying never
 		// overwrites a better state. Levels 9, 21 and 40 are opened with state 5 instead of 1.
 		if(GameRunningData.m_pIns.m_CurrentSelectLevel < GameRunningData.m_pIns.m_LevelState.Length) {
@@ -1299,6 +1311,8 @@ public class GameUIController : MonoBehaviour
 	public GameObject m_HelpPanelBackButtonText;
 	
 	private bool m_bFnishNeedAddMoneyAndGen = false;
+	
+	private bool m_bFinishLevelRewound = false;
 	
 	public UIStateToggleBtn m_MusicBtn;
 
