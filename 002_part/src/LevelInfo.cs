@@ -190,7 +190,10 @@ public class LevelLogicInfo
         else
         {
 
-			RowRefresh(kY, kType, num);
+			for (int i = 0; i < num; i++)
+            {
+				AddEnemy(kX + i, kY, kType);
+			}
 		}
 	}
 
