@@ -345,7 +345,7 @@ public partial class LevelStaticData
 
         logic.AddEnemy(6, topY1 - 70, ENEMY_TYPE.ENEMY_KONGFU);
         logic.AddEnemy(6, topY1 - 105, ENEMY_TYPE.ENEMY_KONGFU);
-        logic.AddEnemy(6, topY1 - 14, ENEMY_TYPE.ENEMY_KONGFU);
+        logic.AddEnemy(6, topY1 - 140, ENEMY_TYPE.ENEMY_KONGFU);
         logic.AddEnemy(6, topY1, ENEMY_TYPE.ENEMY_KONGFU);
         logic.Wait(3);
         logic.AddEnemy(1, topY1, ENEMY_TYPE.ENEMY_INDIGENOUS);
