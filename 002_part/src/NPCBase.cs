@@ -180,10 +180,11 @@ public class NPCBase : MonoBehaviour
 
 		EffectBase effect = EffectFactory.m_pInstance.GetEffectFromPool (EFFECT_TYPE.Effect_EnemySpawn);
 		if (effect != null) {
-			// Both sprites are hidden while the spawn effect plays; spriteRendererChild must be
-			// set here, or this throws for animals without a child object.
+			// Both sprites are hidden while the spawn effect plays; the child sprite is skipped
+			// for animals without a child object.
 			spriteRenderer.enabled = false;
-			spriteRendererChild.enabled = false;
+			if (spriteRendererChild != null)
+				spriteRendererChild.enabled = false;
 			effect.transform.position = transform.position;
 			effect.PlayEffect ();
 		}
@@ -200,7 +201,8 @@ public class NPCBase : MonoBehaviour
 	public void NotifyCanAttackNow ()
 	{	
 		spriteRenderer.enabled = true;
-		spriteRendererChild.enabled = true;
+		if (spriteRendererChild != null)
+			spriteRendererChild.enabled = true;
 		m_bCanAttackNow = true;
 		
 		// A new animal takes on an active awake power-up straight away, except in betting mode.
