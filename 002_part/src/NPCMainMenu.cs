@@ -197,6 +197,7 @@ public class NPCMainMenu : NPCBase {
 					// A slow release drops the animal back under the finger with no offset.
 					transform.position = new Vector3 (fTempX, fTempY, fTempZ);
 					beDraggedJudge = false;
+					positionInitJudge = true;
 				}
 				
 				
