@@ -356,7 +356,7 @@ public class NPCStateDrag : NPCStateBase {
 				NPCManager.m_pInstance.nextTime = Time.time;
 				NPCManager.m_pInstance.ReRandomPos();
 			}
-			else
+			else if(m_NPC.transform.position.y < -200f)
 			{
 				//检查触控点的坐标，并更新NPC的横坐标
 				
