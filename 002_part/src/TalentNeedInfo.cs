@@ -120,12 +120,12 @@ public class TalentNeedInfo : MonoBehaviour
 			}
 		}
 		
-		for(int i=0;i<11;i++)
+		for(int i=0;i<12;i++)
 		{
 			// The hide call comes first in each pass. For Elephant, the three name labels are then
-			// switched back on in the same pass. Because of this order, labels 9 and 10 end up
-			// visible even on the passes that hide them. Label 11 is never hidden by this loop,
-			// since the loop stops at 10.
+			// switched back on in the same pass. Because of this order, labels 9, 10 and 11 end up
+			// visible even on the passes that hide them. The loop covers every label up to 11,
+			// so each one is hidden for the other animals.
 			needName[i].SetActiveRecursively(false);
 			// Elephant is the only animal whose name spans three labels, 9, 10 and 11, so needName
 			// is expected to reach index 11 in that case.
