@@ -3,6 +3,7 @@ using UnityEngine;
 public class UmengManager : MonoBehaviour 
 {
 	private bool isPause = true ;
+	private bool startupCallSeen = false ;
 	void Awake () 
 	{
 		// Kept across scene loads so one analytics session spans the whole app.
@@ -16,8 +17,13 @@ public class UmengManager : MonoBehaviour
 	
 	void OnApplicationPause () 
 	{		
-		// The parameterless callback alternates between pause and resume. It starts at pause
+		// The parameterless callback alternates between pause and resume. The engine's first call
+		// comes at startup while running, so it is skipped; the toggle then starts at pause
 		// because Awake already resumed.
+		if (!startupCallSeen) {
+			startupCallSeen = true;
+			return;
+		}
 		if (isPause) {
 			Analytics.onPause ();
 		}

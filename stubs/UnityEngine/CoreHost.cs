@@ -1,6 +1,7 @@
 // Stand-in for the Unity player loop (not Unity API): the frame driver a host calls, the object registry, the
-// life cycle (Awake, OnEnable, Start, Update, LateUpdate, OnGUI, OnDestroy), Invoke, coroutines, SendMessage by
-// reflection, Instantiate as a copy of the object tree, end-of-frame Destroy and LoadLevel through a host hook.
+// life cycle (Awake, OnEnable, OnApplicationPause(false) and Start as a script starts, Update, LateUpdate, OnGUI,
+// OnDestroy), Invoke, coroutines, SendMessage by reflection, Instantiate as a copy of the object tree, end-of-frame
+// Destroy and LoadLevel through a host hook.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -77,7 +78,7 @@ namespace UnityEngine
 			Time.deltaTime = dt * Time.timeScale;
 			Time.time += Time.deltaTime;
 			foreach (MonoBehaviour mb in Runnable())
-				if (!mb.m_Started && Runs(mb)) { mb.m_Started = true; Call(mb, "Start", null); }
+				if (!mb.m_Started && Runs(mb)) { mb.m_Started = true; Call(mb, "OnApplicationPause", false); Call(mb, "Start", null); }
 			foreach (MonoBehaviour mb in Runnable()) if (mb.m_Started && Runs(mb)) Call(mb, "FixedUpdate", null);
 			foreach (MonoBehaviour mb in Runnable()) if (mb.m_Started && Runs(mb)) Call(mb, "Update", null);
 			Guard(Physics.StepTriggers);
