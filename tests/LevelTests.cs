@@ -217,6 +217,24 @@ public class LevelTests
 	}
 
 	[Fact]
+	public void AReplayKeepsTheBestStarsAndACancelledRestartKeepsTheNextLevel()
+	{
+		Session s = Demo();
+		PlayWithDog(s);
+		Session.Data.m_LevelState[0] = 4;
+		NPCManager.m_pInstance.HitRate = 0f;
+		GameTimer.m_pInstance.m_GameTime = 10f;
+		GameTimer.m_pInstance.enabled = false;
+		EnemyManager.m_pInstance.GameOver(true);
+		s.Run("wait 1");
+		Assert.Equal(4, Session.Data.m_LevelState[0]);
+		s.Run("press Invoke_MakesureRestartWhenFinish", "press Invoke_MakeSureResume");
+		Assert.Equal(2, Session.Data.m_CurrentSelectLevel);
+		s.Run("press Invoke_MakesureRestartWhenFinish");
+		Assert.Equal(1, Session.Data.m_CurrentSelectLevel);
+	}
+
+	[Fact]
 	public void LevelFiveUnpaidAsksToBuyTheGameAtWaveTwoAndTheGateHolds()
 	{
 		Session s = Demo(5);

@@ -64,6 +64,7 @@ public class MenuTests
 		Assert.Equal(0f, AudioManager.m_pIns.m_SoundVolume);
 		Assert.True(Session.Data.m_bMusicOn);
 		Assert.Equal(1f, AudioManager.m_pIns.m_MusicVolume);
+		Assert.True(Music().isPlaying);
 		s.Run("press Invoke_Sound");
 		Assert.True(Session.Data.m_bSoundOn);
 		Assert.Equal(1f, AudioManager.m_pIns.m_SoundVolume);

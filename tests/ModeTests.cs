@@ -68,7 +68,12 @@ public class ModeTests
 
 		s.Run("wait 1", "press Invoke_StartGame", "wait 3", "press msg_OnHitNPC", "wait 2");
 		Assert.Equal(10, Find<BettingUIController>().CurrentLevelGoldNum);
-		s.Run("wait 180");
+		// A stop caught during a speed-up gives back the speed it found, and the speed-up then ends.
+		s.Run("press msg_SpeedUp", "press msg_Stop", "wait 6");
+		Assert.Equal(1.5f, BettingManager.m_pInstance.m_SpeedAdjust);
+		s.Run("wait 5");
+		Assert.Equal(1f, BettingManager.m_pInstance.m_SpeedAdjust);
+		s.Run("wait 169");
 		Assert.True(BettingManager.m_pInstance.m_bGameOver);
 		Assert.Equal(910, Session.Data.m_GlobleMoney);
 		s.Restart();

@@ -112,6 +112,16 @@ public class SdkTests
 	}
 
 	[Fact]
+	public void TheAnalyticsSessionResumesAtStartAndPausesWhenTheAppIsLeft()
+	{
+		Session s = new Session();
+		string printed = s.Printed(() => s.Restart());
+		int resumed = printed.LastIndexOf("[UMeng] onResume");
+		Assert.InRange(printed.IndexOf("[UMeng] onPause"), 0, resumed);
+		Assert.DoesNotContain("[UMeng] onPause", printed.Substring(resumed));
+	}
+
+	[Fact]
 	public void InfoParsersReadFullAndPartialJson()
 	{
 		QiHuUserInfo full = new QiHuUserInfo(JsonMapper.ToObject(
