@@ -30,7 +30,7 @@ public class MenuTests
 
 	static T Find<T>() where T : Component { return EngineHost.AllComponents<T>().FirstOrDefault(); }
 
-	// ---- J3 music and sound ----
+	// ---- music and sound ----
 
 	[Fact]
 	public void MusicToggleSilencesTheMusicAndIsKeptAfterRestart()
@@ -70,7 +70,7 @@ public class MenuTests
 		Assert.Equal(1f, AudioManager.m_pIns.m_SoundVolume);
 	}
 
-	// ---- J4 panels and links ----
+	// ---- panels and links ----
 
 	[Fact]
 	public void MainMenuButtonsReachTheirPanelsAndLinks()
@@ -96,7 +96,7 @@ public class MenuTests
 		Assert.Equal(1f, Time.timeScale);
 	}
 
-	// ---- J6 story ----
+	// ---- story ----
 
 	[Fact]
 	public void StoryPagesMoveOnToTheMainMenuAfterLevelOne()
@@ -122,7 +122,7 @@ public class MenuTests
 		Assert.Equal("MainMenu", Application.loadedLevelName);
 	}
 
-	// ---- J12 shop ----
+	// ---- shop ----
 
 	[Fact]
 	public void ShopGoldItemCostsItsPriceAndThePriceRisesWithStock()
@@ -182,7 +182,7 @@ public class MenuTests
 		Assert.Equal(0, Session.Data.m_GlobleGem);
 	}
 
-	// ---- J15 manual ----
+	// ---- manual ----
 
 	[Fact]
 	public void ManualEntriesOpenOnlyWhenUnlocked()
@@ -201,7 +201,7 @@ public class MenuTests
 		Assert.Equal(ENEMY_TYPE.ENEMY_FAT, manual.m_CurrentSelectEnemy);
 	}
 
-	// ---- J16 daily reward ----
+	// ---- daily reward ----
 
 	static int Wealth()
 	{
@@ -260,7 +260,7 @@ public class MenuTests
 		Assert.Equal(0, Session.Data.m_GlobleGem);
 	}
 
-	// ---- J21 main-menu cow ----
+	// ---- main-menu cow ----
 
 	[Fact]
 	public void ThrownCowIsReplacedAndACowDraggedOntoPlayStartsPlay()
@@ -277,7 +277,7 @@ public class MenuTests
 		Assert.Equal("Story", Application.loadedLevelName);
 	}
 
-	// ---- J22 debug aids ----
+	// ---- debug aids ----
 
 	[Fact]
 	public void DebugLevelButtonsStepTheLevelAndFpsCounts()

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Chapter and level select with achievements (J13), betting (J14), survive mode (J11).</summary>
+/// <summary>Chapter and level select with achievements, betting, survive mode.</summary>
 public class ModeTests
 {
 	static T Find<T>() where T : UnityEngine.Object { return (T)UnityEngine.Object.FindObjectOfType(typeof(T)); }

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J2: the profile is saved and loaded across runs; money and gems held encoded.</summary>
+/// <summary>The profile is saved and loaded across runs; money and gems held encoded.</summary>
 public class ProfileTests
 {
 	[Fact]

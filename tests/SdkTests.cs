@@ -5,7 +5,7 @@ using LitJson;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Phone SDK, SMS billing, analytics and JSON helpers (jobs J5, J17-J20), against the Android bridge stand-in.</summary>
+/// <summary>Phone SDK, SMS billing, analytics and JSON helpers, against the Android bridge stand-in.</summary>
 public class SdkTests
 {
 	static List<AndroidCall> CallsSince(int mark) { return AndroidJavaObject.Calls.Skip(mark).ToList(); }
