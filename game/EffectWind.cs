@@ -62,9 +62,9 @@ public class EffectWind : EffectBase
 			{
 				// Phase mixes time, enemy height and list index so enemies in the list don't orbit
 				// in lockstep.
-				float offsetX = ( m_CurrentEffectTime + enemyScr.transform.position.y * 0.01f + i * 0.2f ) * 5.0f;
-				float rotiOffsetX = 50.0f * Mathf.Cos( offsetX );
-				float offsetY = 20.0f * Mathf.Sin( offsetX );
+				float orbitAngle = ( m_CurrentEffectTime + enemyScr.transform.position.y * 0.01f + i * 0.2f ) * 5.0f;
+				float orbitOffsetX = 50.0f * Mathf.Cos( orbitAngle );
+				float offsetY = 20.0f * Mathf.Sin( orbitAngle );
 				// Enemies in the upper half of the orbit draw in front of the wind, lower half
 				// behind, faking a 3D ring.
 				if( offsetY >= 0.0f )
@@ -76,7 +76,7 @@ public class EffectWind : EffectBase
 				offsetY += 30.0f + m_CurrentEffectTime * 20.0f + ( m_AffectedEnemyList.Count - i ) * 5;
 
 				Vector3 pos = transform.position;
-				pos.x += rotiOffsetX;
+				pos.x += orbitOffsetX;
 				pos.y += offsetY;
 				enemyScr.transform.position = pos;
 				enemyScr.transform.Rotate( new Vector3( 0.0f, 0.0f, 1.0f ), ( 80 + 5 * i ) * Time.deltaTime );

@@ -204,14 +204,14 @@ public class EnemyBase : MonoBehaviour
                             }
                         }
 
-                        Quaternion roato = Quaternion.AngleAxis(angle, new Vector3(0, 0, 1));
+                        Quaternion rotation = Quaternion.AngleAxis(angle, new Vector3(0, 0, 1));
                         // w = 1 rotates like a point. Only xyz are read back.
-                        Vector4 finalAngle = new Vector4(m_Direction.x, m_Direction.y, m_Direction.z, 1.0f);
-                        finalAngle = roato * finalAngle;
+                        Vector4 rotatedDirection = new Vector4(m_Direction.x, m_Direction.y, m_Direction.z, 1.0f);
+                        rotatedDirection = rotation * rotatedDirection;
 
-                        m_Direction.x = finalAngle.x;
-                        m_Direction.y = finalAngle.y;
-                        m_Direction.z = finalAngle.z;
+                        m_Direction.x = rotatedDirection.x;
+                        m_Direction.y = rotatedDirection.y;
+                        m_Direction.z = rotatedDirection.z;
                         
                         //直接飞出去的速度
                         m_MoveSpeed = 700;
@@ -398,8 +398,8 @@ public class EnemyBase : MonoBehaviour
 			
 		case MESSAGE_TYPE.MSG_EFFECT_POISONING:
 			{
-				MsgPoisoning messageInfoPos = (MsgPoisoning)message;
-				SetCurrentHP(m_HP - messageInfoPos.m_DirectHarm);
+				MsgPoisoning messageInfoPoisoning = (MsgPoisoning)message;
+				SetCurrentHP(m_HP - messageInfoPoisoning.m_DirectHarm);
 				if(m_HP <= 0)
 				{
 					DropItem();

@@ -160,10 +160,10 @@ public class EnemyCrazy : EnemyBase {
 					}
 
 
-					float temp = Vector3.Distance(transform.position, m_TargetPosition);
-					Debug.Log("step:1 dis:" + temp);
+					float distance = Vector3.Distance(transform.position, m_TargetPosition);
+					Debug.Log("step:1 dis:" + distance);
 					// 距离小于m_DistanceOffset 或撞上栅栏
-					if(temp <m_DistanceOffset || isReachTopFenceWall)
+					if(distance <m_DistanceOffset || isReachTopFenceWall)
 					{
 						// 冲击栅栏
 						MsgDamage damageMsg = new MsgDamage();
@@ -193,9 +193,9 @@ public class EnemyCrazy : EnemyBase {
 				}
 				else if(m_ScrollingStep == 2)
 				{
-					float temp = Vector3.Distance(transform.position, m_TargetPosition);
-					Debug.Log("step:2 dis:" + temp);
-					if(temp <m_DistanceOffset)
+					float distance = Vector3.Distance(transform.position, m_TargetPosition);
+					Debug.Log("step:2 dis:" + distance);
+					if(distance <m_DistanceOffset)
 					{
 						BackToMovePoint();
 					}
@@ -209,8 +209,8 @@ public class EnemyCrazy : EnemyBase {
 	public override void StopSkill ()
 	{
 		// In 30 of 100 rolls the skill is not stopped and the ram carries on.
-		int temp = Random.Range(0, 100);
-		if(temp < 30)
+		int roll = Random.Range(0, 100);
+		if(roll < 30)
 		{
 			return;
 		}

@@ -57,10 +57,10 @@ public class EnemyFat : EnemyBase {
 		{
 			if (m_AttackTarget != null)
 			{
-				MsgDamage temp = new MsgDamage();
-				temp.m_DirectHarm = this.m_Attack;
+				MsgDamage damageMsg = new MsgDamage();
+				damageMsg.m_DirectHarm = this.m_Attack;
 				// 实际性的伤害
-				m_AttackTarget.SendMessage("MSG_Game", temp);
+				m_AttackTarget.SendMessage("MSG_Game", damageMsg);
 			}
 			
 		}
@@ -92,10 +92,10 @@ public class EnemyFat : EnemyBase {
 		if(m_CurrentBattleInfo == null) return ;
         if (m_CurrentBattleInfo.m_MsgType == MESSAGE_TYPE.MSG_BATTLE)
         {
-            MsgBattle temp = (MsgBattle)m_CurrentBattleInfo;
-            NPCBase attacker = temp.Attacker;
+            MsgBattle battleInfo = (MsgBattle)m_CurrentBattleInfo;
+            NPCBase attacker = battleInfo.Attacker;
             // 不吃定身
-            if (!attacker.m_bFury && temp.isDirectlyTargeted && !IsPeg() && IsCanChangeWithEffect() && !m_IsBigger)
+            if (!attacker.m_bFury && battleInfo.isDirectlyTargeted && !IsPeg() && IsCanChangeWithEffect() && !m_IsBigger)
             {
                 this.ChangeState(ENEMY_STATE.ENEMY_SKILL);
                 ChangeToBigBody();

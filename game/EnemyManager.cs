@@ -36,7 +36,7 @@ public class EnemyManager : MonoBehaviour
 
 	public bool finishGameJudge = false;
 
-	private int iNum = 0;
+	private int m_TeachSecondWaveCount = 0;
 	public float timeFinishedRate = 2f;
 	private float iOffeset = -170f;
 	private float iOffeset2 = -150f;
@@ -300,8 +300,8 @@ public class EnemyManager : MonoBehaviour
 						// After the first enemy of the second tutorial wave the offset becomes a
 						// fixed 70, and the step ends after two enemies.
 						iOffeset2 = 70f;
-						iNum++;
-						if (iNum == 2)
+						m_TeachSecondWaveCount++;
+						if (m_TeachSecondWaveCount == 2)
 						{
 							TeachManager.m_pIns.iUseItem = 1;
 							TeachManager.m_pIns.TeachUseItem();
@@ -418,14 +418,14 @@ public class EnemyManager : MonoBehaviour
 		
 		for(int i = 0; i < spawnInfo.m_EnemyCount; i++)
 		{
-			int num = spawnInfo.m_EnemyInfo[i].x;
+			int spawnColumn = spawnInfo.m_EnemyInfo[i].x;
 			int vNum = spawnInfo.m_EnemyInfo[i].y;
 			if(vNum == Common.SPAWN_TYPE_TOP)
 			{
 				vNum = Common.ENEMY_SPAWN_TOP;
 			}
 			
-			if(num == Common.SPAWN_TYPE_RANDOM)	//SPAWN_TYPE_RANDOM
+			if(spawnColumn == Common.SPAWN_TYPE_RANDOM)	//SPAWN_TYPE_RANDOM
 			{
 				// The seed comes from the system tick count plus the entry index, so it differs
 				// between waves and between entries of one wave.
@@ -461,7 +461,7 @@ public class EnemyManager : MonoBehaviour
 					m_TimerList.Add(timer);
 				}
 			}
-			else if(num == Common.SPAWN_TYPE_VROW)
+			else if(spawnColumn == Common.SPAWN_TYPE_VROW)
 			{
 				vCount++;				
 				// Each V-row entry after a positioned or random entry is delayed by one more

@@ -60,11 +60,11 @@ public class EnemyProfessor : EnemyBase {
 			if(null != m_SpeedUpEffect)
 			{
 				m_SpeedUpEffect.transform.position = transform.position;
-				EffectSpeedUp tempESU = m_SpeedUpEffect.GetComponent("EffectSpeedUp") as EffectSpeedUp;
-				if(null != tempESU)
+				EffectSpeedUp speedUpEffect = m_SpeedUpEffect.GetComponent("EffectSpeedUp") as EffectSpeedUp;
+				if(null != speedUpEffect)
 				{
-					tempESU.m_ParentCreator = gameObject;
-					tempESU.PlayEffect();
+					speedUpEffect.m_ParentCreator = gameObject;
+					speedUpEffect.PlayEffect();
 				}
 			}
 			m_IsAccelerate = true;
@@ -89,11 +89,11 @@ public class EnemyProfessor : EnemyBase {
 		if(null != m_SpeedUpEffect)
 		{
 			m_SpeedUpEffect.transform.position = Common.SPAWN_POS_NO_VIEW;
-			EffectSpeedUp tempESU = m_SpeedUpEffect.GetComponent("EffectSpeedUp") as EffectSpeedUp;
-			if(null != tempESU)
+			EffectSpeedUp speedUpEffect = m_SpeedUpEffect.GetComponent("EffectSpeedUp") as EffectSpeedUp;
+			if(null != speedUpEffect)
 			{
-				tempESU.m_ParentCreator = null;
-				tempESU.StopEffect();
+				speedUpEffect.m_ParentCreator = null;
+				speedUpEffect.StopEffect();
 			}
 		}
 	}

@@ -129,15 +129,15 @@ public class EnemyQueen : EnemyBase {
 
 		for (int i = 0; i < num; ++i)
 		{
-			GameObject tempGO = (GameObject)Instantiate(m_BulletNormal, Common.SPAWN_POS_NO_VIEW, Quaternion.identity);
+			GameObject bullet = (GameObject)Instantiate(m_BulletNormal, Common.SPAWN_POS_NO_VIEW, Quaternion.identity);
 
-			EnemyBase tempEB = tempGO.GetComponent("EnemyBase") as EnemyBase;
-			if(null != tempEB)
+			EnemyBase bulletBase = bullet.GetComponent("EnemyBase") as EnemyBase;
+			if(null != bulletBase)
 			{
-				tempEB.m_ParentCreator = gameObject;
-				tempEB.m_IsChild = true;
+				bulletBase.m_ParentCreator = gameObject;
+				bulletBase.m_IsChild = true;
 			}
-			m_Bullets.Add(tempGO);
+			m_Bullets.Add(bullet);
 		}
 	}
 	void ShootNormalBullet()
@@ -146,24 +146,24 @@ public class EnemyQueen : EnemyBase {
 
 		if (m_Bullets.Count > 0)
 		{
-			GameObject tempBulletGO = m_Bullets[0];
+			GameObject bulletObject = m_Bullets[0];
 			// A destroyed bullet stays in the list, because the Remove call is inside this check.
-			if(tempBulletGO)
+			if(bulletObject)
 			{
-				EnemyBase tempBullet = tempBulletGO.GetComponent("EnemyBase") as EnemyBase;
-				if(tempBullet != null)
+				EnemyBase bullet = bulletObject.GetComponent("EnemyBase") as EnemyBase;
+				if(bullet != null)
 				{
-					tempBulletGO.transform.localScale = new Vector3( 1, 1, 1 );
+					bulletObject.transform.localScale = new Vector3( 1, 1, 1 );
 
-					tempBullet.transform.position 	= this.transform.position;
-					tempBullet.m_Attack 			= this.m_Attack;
-					tempBullet.m_IsChild 			= true;
-					tempBullet.ChangeState(ENEMY_STATE.ENEMY_MOVE);
+					bullet.transform.position 	= this.transform.position;
+					bullet.m_Attack 			= this.m_Attack;
+					bullet.m_IsChild 			= true;
+					bullet.ChangeState(ENEMY_STATE.ENEMY_MOVE);
 
 					SoundController.m_pIns.PlaySoundByName("YX035");
 				}
 				// The fired bullet leaves the pool until it comes back through ChildDie.
-				m_Bullets.Remove(tempBulletGO);
+				m_Bullets.Remove(bulletObject);
 			}
 		}
 	}

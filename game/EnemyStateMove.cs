@@ -8,7 +8,7 @@ using EasyMotion2D;
 /// </summary>
 public class EnemyStateMove : EnemyStateBase
 {
-    private Vector3 m_LastPosition;
+    private Vector3 m_StartPosition;
     private Vector3 m_TargetPosition;
     private float m_X_Dir_Offset = 0.8f;
     private float m_DistanceOffset = 100.0f;
@@ -24,7 +24,7 @@ public class EnemyStateMove : EnemyStateBase
         m_EnemyState = ENEMY_STATE.ENEMY_MOVE;
         // Fixed start point for the zigzag. It is never updated afterwards, so each leg is
         // measured from here.
-        m_LastPosition = m_Enemy.transform.position;
+        m_StartPosition = m_Enemy.transform.position;
 
         switch (m_Enemy.m_MoveType)
         {
@@ -144,11 +144,11 @@ public class EnemyStateMove : EnemyStateBase
                 break;
 
             case MOVE_TYPE.MOVE_CROSS:
-                // Because m_LastPosition stays at the start, the path swings between start x - 100
+                // Because m_StartPosition stays at the start, the path swings between start x - 100
                 // and start x + 100 and reverses at each edge.
-                if (Mathf.Abs(m_Enemy.transform.position.x - m_LastPosition.x) >= m_DistanceOffset)
+                if (Mathf.Abs(m_Enemy.transform.position.x - m_StartPosition.x) >= m_DistanceOffset)
                 {
-                    if (m_Enemy.transform.position.x < m_LastPosition.x)
+                    if (m_Enemy.transform.position.x < m_StartPosition.x)
                     {
                         m_Enemy.m_Direction.x = m_X_Dir_Offset;
                     }

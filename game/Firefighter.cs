@@ -263,11 +263,11 @@ public class Firefighter : EnemyBase
             GameObject effect = m_BulletEffects[i];
             if (effect)
             {
-                EffectOrangutanVenom bullet = effect.GetComponent("EffectOrangutanVenom") as EffectOrangutanVenom;
-                if (bullet != null && !bullet.IsActived())
+                EffectOrangutanVenom venom = effect.GetComponent("EffectOrangutanVenom") as EffectOrangutanVenom;
+                if (venom != null && !venom.IsActived())
                 {
-                    bullet.transform.position = new Vector3(bulletPosition.x, bulletPosition.y, 0); ;
-                    bullet.PlayEffect(m_AttackTarget, m_Attack);
+                    venom.transform.position = new Vector3(bulletPosition.x, bulletPosition.y, 0); ;
+                    venom.PlayEffect(m_AttackTarget, m_Attack);
                     break;
                 }
                 else

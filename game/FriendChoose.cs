@@ -177,16 +177,16 @@ public class FriendChoose : MonoBehaviour {
 					m_bClick = true;
 					ChangeSprite("BG", ClickedBG_Sprite);
 
-                    GameObject temp = GameObject.FindWithTag("EquipUIController");
+                    GameObject equip = GameObject.FindWithTag("EquipUIController");
                     // The selected type is sent before the others refresh, so their Choose marks
                     // reflect the new choice.
-                    temp.SendMessage("SetSelectNPCType", m_Type);
+                    equip.SendMessage("SetSelectNPCType", m_Type);
 
                     // 去掉其他的
-                    GameObject[] fc = GameObject.FindGameObjectsWithTag("ChooseNPC");
-                    foreach (GameObject tempFC in fc )
+                    GameObject[] chooseList = GameObject.FindGameObjectsWithTag("ChooseNPC");
+                    foreach (GameObject obj in chooseList )
                     {
-                            tempFC.SendMessage("UpdateButtonState");  
+                            obj.SendMessage("UpdateButtonState");  
                     }
 
                     // 第一次进入，弹出提示弹板，让玩家选择NPC
@@ -204,9 +204,9 @@ public class FriendChoose : MonoBehaviour {
                     m_bClick = false;
                     
                     // Assumes every object tagged ChooseNPC has a FriendChoose component.
-                    FriendChoose tempFCC = (FriendChoose)hit.collider.gameObject.GetComponent("FriendChoose");
+                    FriendChoose tapped = (FriendChoose)hit.collider.gameObject.GetComponent("FriendChoose");
                     // Tapping a locked button leaves this button's look unchanged.
-                    if (tempFCC.m_bUnLock == false)
+                    if (tapped.m_bUnLock == false)
                     {
                         return;
                     }

@@ -223,11 +223,11 @@ public  class FriendChoose2 : MonoBehaviour {
 									{
 										m_bClick = true;
 										ChangeSprite("BG", ClickedBG_Sprite);
-            							GameObject temp = GameObject.FindWithTag("UIController");
-            							temp.SendMessage("SetSelectNPCType", m_Type);
+            							GameObject uiController = GameObject.FindWithTag("UIController");
+            							uiController.SendMessage("SetSelectNPCType", m_Type);
             							// The type is sent first so the confirm step acts on this
             							// button's companion.
-            							temp.SendMessage("Invoke_NPCOpenEquipOK");
+            							uiController.SendMessage("Invoke_NPCOpenEquipOK");
 											SoundController.m_pIns.PlaySoundByName("YX001");
 									}
 								}	

@@ -581,7 +581,7 @@ public class GameRunningData : MonoBehaviour
   }
 
   // 内部调试用
-  private void DDDDDDDDDDDDDDDDDDDDDDDebug()
+  private void InitDebugGameData()
   {
     m_GlobleMoney = 10000;
     m_GlobleGem = 1000;
@@ -764,7 +764,7 @@ public class GameRunningData : MonoBehaviour
 
     if (isDebug)
     {
-      DDDDDDDDDDDDDDDDDDDDDDDebug();
+      InitDebugGameData();
     }
     else
     {

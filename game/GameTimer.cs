@@ -46,9 +46,9 @@ public class GameTimer : MonoBehaviour
 
         // Truncates toward zero, so 125.7 seconds shows as 02:05. The leading "0" is fixed, so ten
         // minutes or more would show three digits.
-        int tempTime = (int)m_GameTime;
-        int mOfTime = tempTime / 60;
-        int sOfTime = tempTime - (mOfTime * 60);
+        int wholeSeconds = (int)m_GameTime;
+        int mOfTime = wholeSeconds / 60;
+        int sOfTime = wholeSeconds - (mOfTime * 60);
         if (sOfTime > 9)
         {
             m_GameTimeString = "0" + mOfTime + ":" + sOfTime;

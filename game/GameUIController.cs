@@ -72,15 +72,15 @@ public class GameUIController : MonoBehaviour
 	/// subtract nothing.
 	/// </summary>
 	public string GetChapterAndLevelString (bool hasBlank) {
-		int a = 0;
+		int previousChapters = 0;
 		if(GameRunningData.m_pIns.m_CurrentSelectChapter > 1) {
-			a = GameRunningData.m_pIns.m_CurrentSelectChapter - 1;
+			previousChapters = GameRunningData.m_pIns.m_CurrentSelectChapter - 1;
 		}
-		int b=GameRunningData.m_pIns.m_CurrentSelectLevel - a * 16;
+		int levelInChapter=GameRunningData.m_pIns.m_CurrentSelectLevel - previousChapters * 16;
 		if(hasBlank) {
-			return GameRunningData.m_pIns.m_CurrentSelectChapter.ToString()+" - "+b.ToString();
+			return GameRunningData.m_pIns.m_CurrentSelectChapter.ToString()+" - "+levelInChapter.ToString();
 		} else {
-			return GameRunningData.m_pIns.m_CurrentSelectChapter.ToString()+"-"+b.ToString();
+			return GameRunningData.m_pIns.m_CurrentSelectChapter.ToString()+"-"+levelInChapter.ToString();
 		}
 	}
 
@@ -148,10 +148,10 @@ public class GameUIController : MonoBehaviour
 				break;
 			}
 			if (npcName != null && npcLevel != null) {
-				string npcc="npcName"+i;
-				string npcl="npcLevel"+i;
-				TDParameters.Add (npcc, npcName);
-				TDParameters.Add (npcl, npcLevel);
+				string nameKey="npcName"+i;
+				string levelKey="npcLevel"+i;
+				TDParameters.Add (nameKey, npcName);
+				TDParameters.Add (levelKey, npcLevel);
 			}
 			
 		}
@@ -600,12 +600,12 @@ public class GameUIController : MonoBehaviour
 	/// </summary>
 	void UpdateLevetText ()
 	{
-		int Chapter = 0;
+		int previousChapters = 0;
 		if (GameRunningData.m_pIns.m_CurrentSelectChapter > 1) {
-			Chapter = GameRunningData.m_pIns.m_CurrentSelectChapter-1;
+			previousChapters = GameRunningData.m_pIns.m_CurrentSelectChapter-1;
 		}
 		
-		int level = GameRunningData.m_pIns.m_CurrentSelectLevel-(Chapter*16);
+		int level = GameRunningData.m_pIns.m_CurrentSelectLevel-(previousChapters*16);
 		
 		LevelText.Text = GameRunningData.m_pIns.m_CurrentSelectChapter.ToString()+" - "+level.ToString();
 	}
@@ -652,9 +652,7 @@ public class GameUIController : MonoBehaviour
 	{
 		MenuDemoController.usingIn.Return ();
 		
-		PanelUIController tempController = panelUIController.GetComponent<PanelUIController>();
-		
-		tempController.Invoke_OpenIAPPanel();
+		panelUIController.GetComponent<PanelUIController>().Invoke_OpenIAPPanel();
 	}
 	
 	

@@ -962,8 +962,8 @@ public class ItemManager : MonoBehaviour {
 		GameObject uiCore = GameObject.FindWithTag("UIController");
 		if(NPCManager.m_pInstance.m_IsSurviveMode == true)
 		{
-			SurviveUIController sURC = (SurviveUIController)uiCore.GetComponent("SurviveUIController");	
-			sURC.ChangeItemBagNum(BagIndex,m_BagItemNum[BagIndex]);
+			SurviveUIController surviveUI = (SurviveUIController)uiCore.GetComponent("SurviveUIController");	
+			surviveUI.ChangeItemBagNum(BagIndex,m_BagItemNum[BagIndex]);
 		}
 		else
 		{

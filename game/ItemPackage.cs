@@ -225,7 +225,7 @@ public class ItemPackage : MonoBehaviour {
 		}
 		for(int i = 0; i < m_ItemGroups.Length;i++)
 		{
-			ItemGroup group = (ItemGroup)m_ItemGroups[i];
+			ItemGroup group = m_ItemGroups[i];
 			switch(group.type)
 			{
 			case ITEM_TYPE.Item_Gold:
