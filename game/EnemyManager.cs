@@ -268,7 +268,7 @@ public class EnemyManager : MonoBehaviour
 			{
 				if (TeachManager.m_pIns.firstWaveJudge)
 				{
-					GameObject obj_Enemy = (GameObject)Instantiate(EnemyData[0], new Vector3(iOffeset, 150, 0), Quaternion.identity);
+					GameObject obj_Enemy = (GameObject)Instantiate(EnemyData[(int)ENEMY_TYPE.ENEMY_GIRL_ZOMBIE], new Vector3(iOffeset, 150, 0), Quaternion.identity);
 					EnemyBase enemyBase = obj_Enemy.GetComponent("EnemyBase") as EnemyBase;
 					enemyBase.m_Attack = 0;
 					enemyBase.m_HP = 1;
@@ -290,7 +290,7 @@ public class EnemyManager : MonoBehaviour
 				{
 					if (!TeachManager.m_pIns.secondStepJudge)
 					{
-						GameObject obj_Enemy = (GameObject)Instantiate(EnemyData[0], new Vector3(iOffeset2, -62, 0), Quaternion.identity);
+						GameObject obj_Enemy = (GameObject)Instantiate(EnemyData[(int)ENEMY_TYPE.ENEMY_GIRL_ZOMBIE], new Vector3(iOffeset2, -62, 0), Quaternion.identity);
 						EnemyBase enemyBase = obj_Enemy.GetComponent("EnemyBase") as EnemyBase;
 						enemyBase.m_Attack = 0;
 						enemyBase.m_HP = 1;
@@ -498,7 +498,7 @@ public class EnemyManager : MonoBehaviour
 	{
 		switch(kEnemyIndex)
 		{
-		case 0:
+		case (int)ENEMY_TYPE.ENEMY_GIRL_ZOMBIE:
 			if(!GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_GIRL_ZOMBIE)
 			{
 				GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_GIRL_ZOMBIE = true;
@@ -507,7 +507,7 @@ public class EnemyManager : MonoBehaviour
 				print("CheckFirstAppear mimi");
 			}
 			break;
-		case 1:
+		case (int)ENEMY_TYPE.ENEMY_HELMET_GIRL:
 			if(!GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_HELMET_GIRL)
 			{
 				GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_HELMET_GIRL = true;
@@ -516,7 +516,7 @@ public class EnemyManager : MonoBehaviour
 				print("CheckFirstAppear ENEMY_HELMET_GIRL");
 			}
 			break;
-		case 2:
+		case (int)ENEMY_TYPE.ENEMY_SHIELD_GIRL:
 			if(!GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_SHIELD_GIRL)
 			{
 				GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_SHIELD_GIRL = true;
@@ -525,7 +525,7 @@ public class EnemyManager : MonoBehaviour
 				print("CheckFirstAppear ENEMY_HELMET_GIRL");
 			}
 			break;
-		case 3:
+		case (int)ENEMY_TYPE.ENEMY_PROFESSOR:
 			if(!GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_PROFESSOR)
 			{
 				GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_PROFESSOR = true;
@@ -534,7 +534,7 @@ public class EnemyManager : MonoBehaviour
 				print("CheckFirstAppear ENEMY_PROFESSOR");
 			}
 			break;
-		case 4:
+		case (int)ENEMY_TYPE.ENEMY_FAT:
 			if(!GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_FAT)
 			{
 				GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_FAT = true;
@@ -543,7 +543,7 @@ public class EnemyManager : MonoBehaviour
 				print("CheckFirstAppear ENEMY_FAT");
 			}			
 			break;
-		case 5:
+		case (int)ENEMY_TYPE.ENEMY_KONGFU:
 			if(!GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_KONGFU)
 			{
 				GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_KONGFU = true;
@@ -552,7 +552,7 @@ public class EnemyManager : MonoBehaviour
 				print("CheckFirstAppear ENEMY_KONGFU");
 			}
 			break;
-		case 6:
+		case (int)ENEMY_TYPE.ENEMY_NUNCHUCK:
 			if(!GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_NUNCHUCK)
 			{
 				GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_NUNCHUCK = true;
@@ -561,7 +561,7 @@ public class EnemyManager : MonoBehaviour
 				print("CheckFirstAppear ENEMY_NUNCHUCK");
 			}
 			break;
-		case 7:
+		case (int)ENEMY_TYPE.ENEMY_SWORD:
 			if(!GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_SWORD)
 			{
 				GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_SWORD = true;
@@ -570,7 +570,7 @@ public class EnemyManager : MonoBehaviour
 				print("CheckFirstAppear ENEMY_SWORD");
 			}
 			break;
-		case 8:
+		case (int)ENEMY_TYPE.ENEMY_INDIGENOUS:
 			if(!GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_INDIGENOUS)
 			{
 				GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_INDIGENOUS = true;
@@ -579,7 +579,7 @@ public class EnemyManager : MonoBehaviour
 				print("CheckFirstAppear ENEMY_INDIGENOUS");
 			}
 			break;
-		case 9:
+		case (int)ENEMY_TYPE.ENEMY_QUEENFIGHTER:
 			if(!GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_QUEENFIGHTER)
 			{
 				GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_QUEENFIGHTER = true;
@@ -588,7 +588,7 @@ public class EnemyManager : MonoBehaviour
 				print("CheckFirstAppear ENEMY_QUEENFIGHTER");
 			}
 			break;
-		case 10:
+		case (int)ENEMY_TYPE.ENEMY_MINER:
 			if(!GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_MINER)
 			{
 				GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_MINER = true;
@@ -597,7 +597,7 @@ public class EnemyManager : MonoBehaviour
 				print("CheckFirstAppear ENEMY_QUEENFIGHTER");
 			}
 			break;
-		case 11:
+		case (int)ENEMY_TYPE.ENEMY_BOMB:
 			if(!GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_BOMB)
 			{
 				GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_BOMB = true;
@@ -606,7 +606,7 @@ public class EnemyManager : MonoBehaviour
 				print("CheckFirstAppear ENEMY_QUEENFIGHTER");
 			}
 			break;
-		case 12:
+		case (int)ENEMY_TYPE.ENEMY_QUEEN:
 			if(!GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_QUEEN)
 			{
 				GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_QUEEN = true;
@@ -615,7 +615,7 @@ public class EnemyManager : MonoBehaviour
 				print("CheckFirstAppear ENEMY_QUEEN");
 			}
 			break;
-		case 13:
+		case (int)ENEMY_TYPE.ENEMY_CRAZY:
 			if(!GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_STONE)
 			{
 				GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_STONE = true;
@@ -624,7 +624,7 @@ public class EnemyManager : MonoBehaviour
 				print("CheckFirstAppear ENEMY_STONE");
 			}
 			break;
-		case 14:
+		case (int)ENEMY_TYPE.ENEMY_KING:
 			if(!GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_ET)
 			{
 				GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_ET = true;
@@ -633,7 +633,7 @@ public class EnemyManager : MonoBehaviour
 				print("CheckFirstAppear ENEMY_ET");
 			}
 			break;
-		case 15:
+		case (int)ENEMY_TYPE.ENEMY_CRAZYFOLLOWER:
 			if(!GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_CRAZYFOLLOWER)
 			{
 				GameRunningData.m_pIns.m_bUnlock_TEACH_ENEMY_CRAZYFOLLOWER = true;

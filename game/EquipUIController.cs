@@ -103,13 +103,13 @@ public class EquipUIController : MonoBehaviour {
 		int iNumbType = 0;
 		for(int i=0; i<Common.numbTypeNPC; i++)
 		{
-			if ((int)GameRunningData.m_pIns.m_EquipNPCs[i].type == 0)
+			if (GameRunningData.m_pIns.m_EquipNPCs[i].type == NPC_TYPE.NPC_NONE)
 			{
 				GameRunningData.m_pIns.m_EquipNPCs[i].type = m_CurrentSelectNPC;
 				break;
 			}
 			//如果之前全部没有为空 或为0 则替换
-			if((int)GameRunningData.m_pIns.m_EquipNPCs[i].type != 0)
+			if(GameRunningData.m_pIns.m_EquipNPCs[i].type != NPC_TYPE.NPC_NONE)
 			{
 				iNumbType++;
 				if(iNumbType == Common.numbTypeNPC)
@@ -152,7 +152,7 @@ public class EquipUIController : MonoBehaviour {
 				iNumbType++;
 				
 				//全不是当前选择角色 则可以替换
-				if (iNumbType == Common.numbTypeNPC)
+				if (iNumbType == Common.numbTypeItem)
 					SetItemType();
 			}
 		}

@@ -343,7 +343,7 @@ public class GameRunningData : MonoBehaviour
     {
       // Only states 2, 3 and 4 count, each worth its value minus one, so a level holds 1 to 3
       // stars. State 1 and state 5 add nothing, and 64 levels give at most 192 stars.
-      if (m_LevelState[i] > 1 && m_LevelState[i] < 5)
+      if (m_LevelState[i] > (int)LEVEL_STATE.OPEN && m_LevelState[i] < (int)LEVEL_STATE.BETTING)
       {
         ret += m_LevelState[i] - 1;
       }
@@ -747,14 +747,14 @@ public class GameRunningData : MonoBehaviour
     // write into them.
     m_pIns.BuyGameStep = 0;
     // 读取玩家存档
-    m_Equipments = new Equipment[3];
-    for (int i = 0; i < 3; ++i)
+    m_Equipments = new Equipment[Common.numbTypeItem];
+    for (int i = 0; i < Common.numbTypeItem; ++i)
     {
       m_Equipments[i] = new Equipment();
     }
 
-    m_EquipNPCs = new EquipNPC[3];
-    for (int i = 0; i < 3; ++i)
+    m_EquipNPCs = new EquipNPC[Common.numbTypeNPC];
+    for (int i = 0; i < Common.numbTypeNPC; ++i)
     {
       m_EquipNPCs[i] = new EquipNPC();
     }

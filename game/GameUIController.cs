@@ -1072,19 +1072,19 @@ public class GameUIController : MonoBehaviour
 		// means locked.
 		GameRunningData.m_pIns.m_CurrentSelectLevel--;
 		int prevState = GameRunningData.m_pIns.m_LevelState[GameRunningData.m_pIns.m_CurrentSelectLevel-1];
-		if (prevState < 2 || prevState > 4 || Result + 1 > prevState) {
+		if (prevState < (int)LEVEL_STATE.STAR_1 || prevState > (int)LEVEL_STATE.STAR_3 || Result + 1 > prevState) {
 			GameRunningData.m_pIns.m_LevelState[GameRunningData.m_pIns.m_CurrentSelectLevel-1] = Result+1;
 		}
 		// Unlocks the following level only if it is still locked (state 0), so replaying never
 		// overwrites a better state. Levels 9, 21 and 40 are opened with state 5 instead of 1.
 		if(GameRunningData.m_pIns.m_CurrentSelectLevel < GameRunningData.m_pIns.m_LevelState.Length) {
 			int nextLevelState = GameRunningData.m_pIns.m_LevelState[GameRunningData.m_pIns.m_CurrentSelectLevel];
-			if(nextLevelState == 0) {
+			if(nextLevelState == (int)LEVEL_STATE.LOCK) {
 				GameRunningData.m_pIns.m_FinalLevel = GameRunningData.m_pIns.m_CurrentSelectLevel+1;
 				if(GameRunningData.m_pIns.m_FinalLevel == 9 || GameRunningData.m_pIns.m_FinalLevel == 21 || GameRunningData.m_pIns.m_FinalLevel == 40) {
-					GameRunningData.m_pIns.m_LevelState[GameRunningData.m_pIns.m_CurrentSelectLevel] = 5;
+					GameRunningData.m_pIns.m_LevelState[GameRunningData.m_pIns.m_CurrentSelectLevel] = (int)LEVEL_STATE.BETTING;
 				} else {	
-					GameRunningData.m_pIns.m_LevelState[GameRunningData.m_pIns.m_CurrentSelectLevel] = 1;
+					GameRunningData.m_pIns.m_LevelState[GameRunningData.m_pIns.m_CurrentSelectLevel] = (int)LEVEL_STATE.OPEN;
 				}
 			}
 		}

@@ -269,7 +269,7 @@ public class ItemManager : MonoBehaviour {
 						// The type moved to another equipment slot: set its count directly so it
 						// is not counted twice; a type with no equipment slot is added on top of
 						// the saved count.
-						for(int j=0;j<3;j++)
+						for(int j=0;j<Common.numbTypeItem;j++)
 						{
 							if(itemBase.m_ItemType == GameRunningData.m_pIns.m_Equipments[j].type)
 							{
