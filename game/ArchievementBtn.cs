@@ -33,8 +33,8 @@ public class ArchievementBtn : MonoBehaviour {
 			}
 			// m_PositionIndex is 1-based here; with the default 0 this reads index -1 and throws,
 			// so every badge must be given a positive index.
-			int bUnclocke = GameRunningData.m_pIns.m_ArchievementsState[m_PositionIndex-1];
-			if(bUnclocke == 0)
+			int unlockState = GameRunningData.m_pIns.m_ArchievementsState[m_PositionIndex-1];
+			if(unlockState == 0)
 			{
 				ChangeState(false);
 			}

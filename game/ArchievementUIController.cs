@@ -93,7 +93,7 @@ public class ArchievementUIController : MonoBehaviour {
 			m_CurrentShowTime = 0.0f;
 			
 			// Entries 10 and above get a bigger background, 1.1 wide by 1.3 high.
-			if(index >= 10)
+			if(index >= (int)ARCHIEVEMENT_NAME.PACK_1)
 			{
 				m_Background.transform.localScale = new Vector3(1.1f,1.3f,1.0f);
 			}

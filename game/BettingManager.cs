@@ -176,7 +176,7 @@ public class BettingManager : MonoBehaviour {
 				// The reseed also affects any other code using UnityEngine.Random after this call.
 				UnityEngine.Random.seed = (int)(i * Time.deltaTime * 500);
 				// Vertical offset of up to ±50 units around the lane's start point.
-				float depthadjust = UnityEngine.Random.Range(-50.0f, 50.0f);
+				float yOffset = UnityEngine.Random.Range(-50.0f, 50.0f);
 				// The position given here is overwritten below once the lane and direction are
 				// known.
 				GameObject item = (GameObject)Instantiate(m_pBettingItemModel, Common.BETTING_ITEM_START_LAYER_1_LEFT, Quaternion.identity);
@@ -190,18 +190,18 @@ public class BettingManager : MonoBehaviour {
 					// Direction 1 starts from the left point. Any other value starts from the
 					// right.
 					if ( pBettingItem.m_MoveDirection == 1 ){
-						pBettingItem.m_StartPosition = Common.BETTING_ITEM_START_LAYER_1_LEFT + new Vector3(0, depthadjust, 0);
+						pBettingItem.m_StartPosition = Common.BETTING_ITEM_START_LAYER_1_LEFT + new Vector3(0, yOffset, 0);
 					}
 					else{
-						pBettingItem.m_StartPosition = Common.BETTING_ITEM_START_LAYER_1_RIGHT + new Vector3(0, depthadjust, 0);
+						pBettingItem.m_StartPosition = Common.BETTING_ITEM_START_LAYER_1_RIGHT + new Vector3(0, yOffset, 0);
 					}
 				}
 				else {
 					if ( pBettingItem.m_MoveDirection == 1 ){
-						pBettingItem.m_StartPosition = Common.BETTING_ITEM_START_LAYER_2_LEFT + new Vector3(0, depthadjust, 0);
+						pBettingItem.m_StartPosition = Common.BETTING_ITEM_START_LAYER_2_LEFT + new Vector3(0, yOffset, 0);
 					}
 					else{
-						pBettingItem.m_StartPosition = Common.BETTING_ITEM_START_LAYER_2_RIGHT + new Vector3(0, depthadjust, 0);
+						pBettingItem.m_StartPosition = Common.BETTING_ITEM_START_LAYER_2_RIGHT + new Vector3(0, yOffset, 0);
 					}
 				}
 				item.transform.position = pBettingItem.m_StartPosition;
@@ -234,7 +234,7 @@ public class BettingManager : MonoBehaviour {
 			// The cap uses the unjittered interval, so the count is fixed per block. At 6.8 s, 19
 			// * 6.8 = 129.2, so all 20 entries are kept. At 12 s, 16 * 12 = 192 > 180, so entries
 			// 0 to 15 are kept. Entries timed past Common.BETTING_TIME never spawn.
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -263,7 +263,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 12.0f;
 			EffectTime = 14.2f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -285,7 +285,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 11.8f;
 			EffectTime = 20.2f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -307,7 +307,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 37.5f;
 			EffectTime = 16.0f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -329,7 +329,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 11.0f;
 			EffectTime = 7.2f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -353,7 +353,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 18.0f;
 			EffectTime = 13.2f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -375,7 +375,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 22.0f;
 			EffectTime = 20.4f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -397,7 +397,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 60.0f;
 			EffectTime =  28.4f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			// Power-up entries never assign m_Score, so they carry BettingData's default.
@@ -421,7 +421,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 60.0f;
 			EffectTime =  42.0f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -448,7 +448,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 6.0f;
 			EffectTime = 0;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -470,7 +470,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 12.0f;
 			EffectTime = 13.0f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -492,7 +492,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 17.0f;
 			EffectTime = 21.0f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -514,7 +514,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 20.0f;
 			EffectTime = 26.0f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -536,7 +536,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 11.0f;
 			EffectTime = 14.0f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -558,7 +558,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 17.0f;
 			EffectTime = 21.0f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -580,7 +580,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 15.0f;
 			EffectTime = 27.4f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -602,7 +602,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 15.0f;
 			EffectTime = 35.4f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -624,7 +624,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 23.0f;
 			EffectTime =  47.4f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -648,7 +648,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 17.2f;
 			EffectTime =  19.0f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -669,7 +669,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 26.0f;
 			EffectTime =  19.2f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -690,7 +690,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 60.0f;
 			EffectTime =  32.2f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -716,7 +716,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 6.0f;
 			EffectTime = 0;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -738,7 +738,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 17.6f;
 			EffectTime = 12.0f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -760,7 +760,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 24.0f;
 			EffectTime = 14.0f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -782,7 +782,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 15.0f;
 			EffectTime = 17.0f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -804,7 +804,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 11.0f;
 			EffectTime = 9.0f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -826,7 +826,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 19.0f;
 			EffectTime = 16.0f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -848,7 +848,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 16.0f;
 			EffectTime = 13.4f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -870,7 +870,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 17.0f;
 			EffectTime = 13.4f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -892,7 +892,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 23.0f;
 			EffectTime =  30.4f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -914,7 +914,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 15.0f;
 			EffectTime =  21.0f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -935,7 +935,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 20.7f;
 			EffectTime =  21.2f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();
@@ -959,7 +959,7 @@ public class BettingManager : MonoBehaviour {
 		for ( int i=0; i < 20; i++ ){
 			RespawnTime = 26.0f;
 			EffectTime =  19.2f;
-			if ( (i * RespawnTime) > 180 ){
+			if ( (i * RespawnTime) > Common.BETTING_TIME ){
 				break;
 			}
 			BettingData data = new BettingData();

@@ -293,16 +293,16 @@ public class BettingUIController : MonoBehaviour
 		if(GameRunningData.m_pIns.CheckArchievement(ARCHIEVEMENT_NAME.ARCH_LuckyStars) == true)
 		{
 			Debug.Log("Complete ARCHIEVEMENT_NAME.ARCH_LuckyStars");
-			ArchievementDescriptionController.m_pInstance.ShowDescription(9);
+			ArchievementDescriptionController.m_pInstance.ShowDescription((int)ARCHIEVEMENT_NAME.ARCH_LuckyStars);
 		}
 		
-		// The guard keeps the index inside m_LevelState. A state of 0 marks a level that has never
-		// been cleared.
+		// The guard keeps the index inside m_LevelState, whose slot m_CurrentSelectLevel holds the
+		// next level. A state of 0 marks a level that is still locked.
 		if(GameRunningData.m_pIns.m_CurrentSelectLevel < GameRunningData.m_pIns.m_LevelState.Length)
 		{
-			int tempCurrentLevelState = GameRunningData.m_pIns.m_LevelState[GameRunningData.m_pIns.m_CurrentSelectLevel];
+			int nextLevelState = GameRunningData.m_pIns.m_LevelState[GameRunningData.m_pIns.m_CurrentSelectLevel];
 			
-			if(tempCurrentLevelState == 0)
+			if(nextLevelState == (int)LEVEL_STATE.LOCK)
 			{
 				GameRunningData.m_pIns.m_FinalLevel = GameRunningData.m_pIns.m_CurrentSelectLevel+1;
 				
@@ -310,12 +310,12 @@ public class BettingUIController : MonoBehaviour
 					|| GameRunningData.m_pIns.m_FinalLevel == 21 
 					|| GameRunningData.m_pIns.m_FinalLevel == 40)
 				{
-					// If the next level is a betting level, this level is marked 5 instead of 1.
-					GameRunningData.m_pIns.m_LevelState[GameRunningData.m_pIns.m_CurrentSelectLevel] = 5;
+					// If the next level is a betting level, it is marked 5 instead of 1.
+					GameRunningData.m_pIns.m_LevelState[GameRunningData.m_pIns.m_CurrentSelectLevel] = (int)LEVEL_STATE.BETTING;
 				}
 				else
 				{
-					GameRunningData.m_pIns.m_LevelState[GameRunningData.m_pIns.m_CurrentSelectLevel] = 1;
+					GameRunningData.m_pIns.m_LevelState[GameRunningData.m_pIns.m_CurrentSelectLevel] = (int)LEVEL_STATE.OPEN;
 				}
 			}
 		}

@@ -186,8 +186,8 @@ public class Chapter : MonoBehaviour {
 									if(NeedCheckClick)
 									{
 										m_bClick = true;
-                            				GameObject temp = GameObject.FindWithTag("UIController");
-                            				temp.SendMessage("ChooseChapter", m_Type);
+                            				GameObject uiController = GameObject.FindWithTag("UIController");
+                            				uiController.SendMessage("ChooseChapter", m_Type);
 											SoundController.m_pIns.PlaySoundByName("YX001");
 									
 									}

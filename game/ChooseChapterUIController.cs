@@ -106,11 +106,11 @@ public class ChooseChapterUIController : MonoBehaviour
 		
 	}
 	
-	public void MoveToChapter(int kNPCIndex)
+	public void MoveToChapter(int chapterIndex)
 	{
 		for(int i=0;i<m_ChapterObjs.Length;i++)
 		{
-			if(i == kNPCIndex)
+			if(i == chapterIndex)
 			{
 				m_ChapterObjs[i].transform.localScale = new Vector3(1.2f,1.2f,1.0f);
 			}
@@ -119,7 +119,7 @@ public class ChooseChapterUIController : MonoBehaviour
 				m_ChapterObjs[i].transform.localScale = new Vector3(1.0f,1.0f,1.0f);
 			}
 		}
-		ChangeBackground(kNPCIndex);
+		ChangeBackground(chapterIndex);
 	}
 	
 	private void ProcessPanelMove()
@@ -137,13 +137,13 @@ public class ChooseChapterUIController : MonoBehaviour
 			m_bNeedCheckMove = false;
 			// The starting value is a large sentinel, so the first chapter always wins the
 			// nearest-chapter search.
-			float kv = 10000.0f;
+			float nearestDistance = 10000.0f;
 			for(int i=0;i<m_Chapters.Length;i++)
 			{
-				float lgt = m_Chapters[i].transform.position.x - m_pDragPanel.transform.position.x;
-				if(kv > Mathf.Abs(lgt))
+				float offsetX = m_Chapters[i].transform.position.x - m_pDragPanel.transform.position.x;
+				if(nearestDistance > Mathf.Abs(offsetX))
 				{
-					kv = Mathf.Abs(lgt);
+					nearestDistance = Mathf.Abs(offsetX);
 					m_CurrentTargetChapter = i;
 					// This is called each time a closer chapter is found while scanning. The last
 					// call is the one for the nearest chapter.
@@ -154,7 +154,7 @@ public class ChooseChapterUIController : MonoBehaviour
 			
 			// If the panel already sits within 1 unit of the nearest chapter, there is nothing to
 			// animate.
-			if(kv > 1)
+			if(nearestDistance > 1)
 			{
 				m_bPanelMoving = true;
 			}
@@ -162,9 +162,9 @@ public class ChooseChapterUIController : MonoBehaviour
 		
 		if(m_bPanelMoving == true)
 		{
-			float kv = m_Chapters[m_CurrentTargetChapter].transform.position.x - m_pDragPanel.transform.position.x;
+			float offsetX = m_Chapters[m_CurrentTargetChapter].transform.position.x - m_pDragPanel.transform.position.x;
 			
-			if(Mathf.Abs(kv) <= 1.0f)
+			if(Mathf.Abs(offsetX) <= 1.0f)
 			{
 				// The panel snaps onto the chapter and resets y and z to 0.
 				m_pDragPanel.transform.position = new Vector3(m_Chapters[m_CurrentTargetChapter].transform.position.x,0,0);
@@ -174,7 +174,7 @@ public class ChooseChapterUIController : MonoBehaviour
 			{
 				// The step is proportional to the remaining distance, so the panel eases in. For
 				// example, 10 units away at speed 5 moves about 0.83 units in a 1/60 s frame.
-				m_pDragPanel.transform.Translate(kv*m_MapAutoTransSpeed*Time.deltaTime,0,0);
+				m_pDragPanel.transform.Translate(offsetX*m_MapAutoTransSpeed*Time.deltaTime,0,0);
 			}
 		}
 	}

@@ -104,9 +104,7 @@ public class DailyTime : MonoBehaviour
     {
         string DateTimeString = GetCurrentDateTimeString(www);
 
-        DateTime TheCurrentTime = StringToDateTime(DateTimeString);
-
-        return TheCurrentTime;
+        return StringToDateTime(DateTimeString);
     }
 
     /// <summary>
@@ -116,7 +114,7 @@ public class DailyTime : MonoBehaviour
     /// </summary>
     public string GetCurrentDateTimeString(WWW www)
     {
-        JSONObject j = new JSONObject(www.text);
+        JSONObject root = new JSONObject(www.text);
 
         string year = string.Empty;
         string month = string.Empty;
@@ -124,26 +122,26 @@ public class DailyTime : MonoBehaviour
 
         string dateTime = string.Empty;
 
-        for (int i = 0; i < j.list.Count; i++)
+        for (int i = 0; i < root.list.Count; i++)
         {
-            JSONObject js = (JSONObject)j.list[i];
+            JSONObject entry = (JSONObject)root.list[i];
 
-            if (js.HasField("Year"))
+            if (entry.HasField("Year"))
             {
-                year = js.GetField("Year").ToString();
+                year = entry.GetField("Year").ToString();
                 year = year.Replace("\"", string.Empty);
             }
 
-            if (js.HasField("Month"))
+            if (entry.HasField("Month"))
             {
-                month = js.GetField("Month").ToString();
+                month = entry.GetField("Month").ToString();
                 month = month.Replace("\"", string.Empty);
             }
 
 
-            if (js.HasField("Day"))
+            if (entry.HasField("Day"))
             {
-                day = js.GetField("Day").ToString();
+                day = entry.GetField("Day").ToString();
                 day = day.Replace("\"", string.Empty);
             }
 
@@ -158,9 +156,7 @@ public class DailyTime : MonoBehaviour
     /// </summary>
     public DateTime StringToDateTime(string dateTimeString)
     {
-        DateTime TimeResult = Convert.ToDateTime(dateTimeString, CultureInfo.InvariantCulture);
-
-        return TimeResult;
+        return Convert.ToDateTime(dateTimeString, CultureInfo.InvariantCulture);
     }
 
 

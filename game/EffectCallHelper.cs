@@ -67,7 +67,7 @@ public class EffectCallHelper : EffectBase {
             // Shifted 150 left from the right wall, so helpers stay clear of it.
             float RightWallX = EnemyManager.m_pInstance.GetRightWallPositionX() - 150;
             float LeftWallX = EnemyManager.m_pInstance.GetLeftWallPositionX();
-            float Line = 70.0f;
+            float spacing = 70.0f;
             for (int i = 0; i < m_CallHelperNum; i++)
             {
                 int moveIndex = 0;
@@ -95,7 +95,7 @@ public class EffectCallHelper : EffectBase {
                 }
                 else
                 {
-                    randomPos = new Vector3(transform.position.x + moveIndex * Line,
+                    randomPos = new Vector3(transform.position.x + moveIndex * spacing,
                         transform.position.y, transform.position.z);
                 }
 

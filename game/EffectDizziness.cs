@@ -83,11 +83,11 @@ public class EffectDizziness : EffectBase
 				{
 					// Each star leads the previous one by 0.2 seconds of phase, which at 5 rad/s
 					// is 1 radian. At t = 1, star 0 is at 5 rad and star 5 is at 10 rad.
-					float offset = (m_CurrentEffectTime + i * 0.2f) * 5;
+					float angle = (m_CurrentEffectTime + i * 0.2f) * 5;
 					// The orbit's horizontal radius follows the enemy collider width. The vertical
 					// radius is fixed at 20 units.
-					float newX = m_EffectedEnemy.collider.bounds.size.x * Mathf.Cos(offset);
-					float newY = m_TargetTopY + 20 * Mathf.Sin(offset);
+					float newX = m_EffectedEnemy.collider.bounds.size.x * Mathf.Cos(angle);
+					float newY = m_TargetTopY + 20 * Mathf.Sin(angle);
 					
 					m_Stars[i].transform.localPosition = new Vector3(newX, newY, 0);
 				}

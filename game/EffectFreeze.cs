@@ -31,10 +31,10 @@ public class EffectFreeze : EffectBase
         enemyScript = transform.parent.GetComponent("EnemyBase") as EnemyBase;
 
         // update scale
-        BoxCollider collider = transform.parent.GetComponent<BoxCollider>();
+        BoxCollider enemyCollider = transform.parent.GetComponent<BoxCollider>();
         // Scales to the enemy's collider width against 60 units; a 90-wide collider gives scale
         // 1.5.
-        float scale = collider.size.x / 60f;
+        float scale = enemyCollider.size.x / 60f;
         transform.localScale = new Vector3(scale, scale, 1f);
         
         base.PlayEffect();

@@ -141,10 +141,10 @@ public class EffectKetchup : EffectBase
         if (enemy) {
             EnemyBase script = (EnemyBase)enemy.GetComponent("EnemyBase");
 
-            MsgSpeedDownOver msgSpeedDown = new MsgSpeedDownOver();
+            MsgSpeedDownOver msgSpeedDownOver = new MsgSpeedDownOver();
             // Restores the same amount the slow removed, read from fSlowEffectTemp.
-            msgSpeedDown.m_Value = script.m_BaseMoveSpeed * fSlowEffectTemp;
-            script.MSG_Game(msgSpeedDown);
+            msgSpeedDownOver.m_Value = script.m_BaseMoveSpeed * fSlowEffectTemp;
+            script.MSG_Game(msgSpeedDownOver);
         }
     }
 
