@@ -86,9 +86,9 @@ public class ItemRandom : MonoBehaviour
         Fence fenceScript = (Fence)goFence.GetComponent("Fence");
         // Fraction of fence health left, e.g. 40 of 100 gives 0.4, which triggers the flash; float
         // casts avoid integer division yielding 0.
-        float one = (float)fenceScript.m_HP / (float)fenceScript.m_BaseHP;
+        float fenceHpRatio = (float)fenceScript.m_HP / (float)fenceScript.m_BaseHP;
 
-        if (one < 0.5f && null == m_CurrentItem)
+        if (fenceHpRatio < 0.5f && null == m_CurrentItem)
         {
             m_SplashDeltaTime += Time.deltaTime;
 
@@ -301,13 +301,13 @@ public class ItemRandom : MonoBehaviour
         int iRandomPro = Random.Range(0, 100);
 
         //设置物体的概率上限
-        const int ITEM_GEM_PRO      = 10;       //疫苗
-        // Thresholds are cumulative upper bounds over 0..99 and do not match the type names: 0-10
+        const int ITEM_VACCINE_PRO      = 10;       //疫苗
+        // Thresholds are cumulative upper bounds over 0..99: 0-10
         // vaccine (11%), 11-40 ice (30%), 41-65 bomb (25%), 66-70 scarecrow (5%), 71-96 awake
         // (26%), 97-99 wind (3%).
-        const int ITEM_SHIELD_PRO   = 40;       //冰冻
+        const int ITEM_ICE_PRO   = 40;       //冰冻
         const int ITEM_BOMB_PRO     = 65;       //炸弹
-        const int ITEM_ICE_PRO      = 70;       //稻草人
+        const int ITEM_SCARECROW_PRO      = 70;       //稻草人
         const int ITEM_AWAKE_PRO    = 96;       //唤醒
 
         //如果是第一次使用随机物体，让生成的物品永远是风
@@ -320,11 +320,11 @@ public class ItemRandom : MonoBehaviour
         }
 
         //根据当前随机的概率数创建不同的物品
-        if (iRandomPro <= ITEM_GEM_PRO)
+        if (iRandomPro <= ITEM_VACCINE_PRO)
         {
             CreateItem(ITEM_TYPE.Item_Vaccine);
         }
-        else if (iRandomPro <= ITEM_SHIELD_PRO)
+        else if (iRandomPro <= ITEM_ICE_PRO)
         {
             CreateItem(ITEM_TYPE.Item_Ice);
         }
@@ -332,7 +332,7 @@ public class ItemRandom : MonoBehaviour
         {
             CreateItem(ITEM_TYPE.Item_Bomb);
         }
-        else if (iRandomPro <= ITEM_ICE_PRO)
+        else if (iRandomPro <= ITEM_SCARECROW_PRO)
         {
             CreateItem(ITEM_TYPE.Item_Scarecrow);
         }

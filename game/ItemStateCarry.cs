@@ -105,9 +105,9 @@ public class ItemStateCarry : ItemStateBase
                         }
                         else if (ItemManager.m_pInstance.GetItemCount(m_Item.gameObject) > 1)
                         {
-                            GameObject temp = (GameObject)GameObject.Instantiate(m_Item.gameObject, m_Item.transform.position, m_Item.transform.rotation);
-                            ItemBase itemTemp = (ItemBase)temp.GetComponent("ItemBase");
-                            itemTemp.ChangeState(ITEM_STATE.ITEM_DRAG);
+                            GameObject goCopy = (GameObject)GameObject.Instantiate(m_Item.gameObject, m_Item.transform.position, m_Item.transform.rotation);
+                            ItemBase itemCopy = (ItemBase)goCopy.GetComponent("ItemBase");
+                            itemCopy.ChangeState(ITEM_STATE.ITEM_DRAG);
                         }
                         else
                         {
@@ -131,9 +131,9 @@ public class ItemStateCarry : ItemStateBase
                             }
                             else if (ItemManager.m_pInstance.GetItemCount(m_Item.gameObject) > 1)
                             {
-                                GameObject temp = (GameObject)GameObject.Instantiate(m_Item.gameObject, m_Item.transform.position, m_Item.transform.rotation);
-                                ItemBase itemTemp = (ItemBase)temp.GetComponent("ItemBase");
-                                itemTemp.ChangeState(ITEM_STATE.ITEM_TRIGGER);
+                                GameObject goCopy = (GameObject)GameObject.Instantiate(m_Item.gameObject, m_Item.transform.position, m_Item.transform.rotation);
+                                ItemBase itemCopy = (ItemBase)goCopy.GetComponent("ItemBase");
+                                itemCopy.ChangeState(ITEM_STATE.ITEM_TRIGGER);
                             }
                             else
                             {

@@ -46,9 +46,7 @@ public class ItemStateDrag : ItemStateBase
                 }
 
                 //记录当前鼠标的坐标
-                Vector3 v3 = new Vector3(hit.point.x, hit.point.y, 0f);
-
-                m_Item.transform.position = v3;
+                m_Item.transform.position = new Vector3(hit.point.x, hit.point.y, 0f);
             }
         }
         else

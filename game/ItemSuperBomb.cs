@@ -13,7 +13,7 @@ public class ItemSuperBomb : MonoBehaviour {
     public MeshRenderer meshRederer;
     Vector3 positionMaxBomb;
     float m_SplashDeltaTime;
-    int indexTemp;
+    int m_ChainStep;
     bool isBeSelect;
     public int clsNum;
 
@@ -165,12 +165,12 @@ public class ItemSuperBomb : MonoBehaviour {
     }
 
     /// <summary>
-    /// Each call places one blast, and indexTemp picks the region: 0-3 and 4-7 each cover the four
+    /// Each call places one blast, and m_ChainStep picks the region: 0-3 and 4-7 each cover the four
     /// quadrants, 8 falls anywhere, and 9 also ends the chain.
     /// </summary>
     IEnumerator WaitMaxBomb()
     {
-        switch(indexTemp)
+        switch(m_ChainStep)
         {
         case 0:
             positionMaxBomb = new Vector3(Random.Range(-300, 0), Random.Range(-150, 0), 0);
@@ -245,9 +245,9 @@ public class ItemSuperBomb : MonoBehaviour {
             }
 
             // Recursion ends at index 9, so at most ten steps follow the opening blast.
-            if(indexTemp < 9)
+            if(m_ChainStep < 9)
             {
-                indexTemp++;
+                m_ChainStep++;
                 StartCoroutine(WaitMaxBomb());
             }
         }
@@ -278,7 +278,7 @@ public class ItemSuperBomb : MonoBehaviour {
         }
         // The chain counter must be reset before each trigger, or a second use would start
         // mid-sequence.
-        indexTemp = 0;
+        m_ChainStep = 0;
         StartCoroutine(WaitMaxBomb());
         
         // The opening wave hits every living enemy, whatever its distance, with a random push of

@@ -6,8 +6,8 @@ using UnityEngine;
 /// </summary>
 public class ItemWind : ItemBase
 {
-	float tempX;
-	float tempY;
+	float m_DropX;
+	float m_DropY;
 	int m_AttackPower = 100;
 	float m_AttackRange = 150.0f;
 	
@@ -55,8 +55,8 @@ public class ItemWind : ItemBase
 	public override void TriggerItem()
 	{
 		// The drop point is saved first, because the four side blasts are placed relative to it.
-		tempX = transform.position.x;
-		tempY = transform.position.y;
+		m_DropX = transform.position.x;
+		m_DropY = transform.position.y;
 		SoundController.m_pIns.PlaySoundByName("YX016");
 
 		EffectBase effect = EffectFactory.m_pInstance.GetEffectFromPool(EFFECT_TYPE.Effect_FireBomb);
@@ -82,19 +82,19 @@ public class ItemWind : ItemBase
 
 			if(0 == i)
 			{
-				position = new Vector3(tempX + 70.0f, tempY + 70.0f, 0);
+				position = new Vector3(m_DropX + 70.0f, m_DropY + 70.0f, 0);
 			}
 			else if(1 == i)
 			{
-				position = new Vector3(tempX - 70.0f, tempY + 70.0f, 0);
+				position = new Vector3(m_DropX - 70.0f, m_DropY + 70.0f, 0);
 			}
 			else if(2 == i)
 			{
-				position = new Vector3(tempX - 70.0f, tempY - 70.0f, 0);
+				position = new Vector3(m_DropX - 70.0f, m_DropY - 70.0f, 0);
 			}
 			else if(3 == i)
 			{
-				position = new Vector3(tempX + 70.0f, tempY - 70.0f, 0);
+				position = new Vector3(m_DropX + 70.0f, m_DropY - 70.0f, 0);
 			}
 
 			effect = EffectFactory.m_pInstance.GetEffectFromPool(EFFECT_TYPE.Effect_FireBomb);

@@ -188,8 +188,7 @@ public class LauncherController : MonoBehaviour
 
         if ( null != m_Shadow && null != m_pLauncherPad )
          {
-             Vector3 pos = new Vector3(m_pLauncherPad.transform.position.x, m_pLauncherPad.transform.position.y - m_ShadowPositionY, 0);
-             m_Shadow.transform.position = pos;
+             m_Shadow.transform.position = new Vector3(m_pLauncherPad.transform.position.x, m_pLauncherPad.transform.position.y - m_ShadowPositionY, 0);
          }
 	}
 	

@@ -199,7 +199,7 @@ public class LevelLogicInfo
 
     public void LineRefresh(int kX, int kY, ENEMY_TYPE kType, int num)
     {
-		int kKX = kX;
+		int column = kX;
         // Each call takes one column from the pool of 0 to 7 without repeating until all eight are
         // used, then refills.
         if (kX == Common.SPAWN_TYPE_VROW || kX < 0)
@@ -218,14 +218,14 @@ public class LevelLogicInfo
 			}
 
 			int index = UnityEngine.Random.Range(0, m_SpawnNumList.Count);
-			kKX = m_SpawnNumList[index];
+			column = m_SpawnNumList[index];
 			m_SpawnNumList.RemoveAt(index);
 	  	}
 		for (int i = 0; i < num; i++) 
 		{
 			// Writes directly without the bounds checks of AddEnemy; enemies in one column are
 			// spaced by ENEMY_SPAWN_VROW_CD, e.g. 0, 1×CD, 2×CD.
-			m_SpawnInfo[currentSpawnWave].m_EnemyInfo[currentWaveEnemyIndex++].Init(kKX, kY, kType, (int)Common.ENEMY_SPAWN_VROW_CD * i);
+			m_SpawnInfo[currentSpawnWave].m_EnemyInfo[currentWaveEnemyIndex++].Init(column, kY, kType, (int)Common.ENEMY_SPAWN_VROW_CD * i);
 		}
     }
 	
@@ -266,8 +266,7 @@ public class LevelLogicInfo
         {
             for (int j = 0; j < m_SpawnInfo[i].m_EnemyInfo.Length; ++j) 
             {
-                var tempInfo = m_SpawnInfo[i].m_EnemyInfo[j];
-                if (tempInfo.m_EnemyType == kType)
+                if (m_SpawnInfo[i].m_EnemyInfo[j].m_EnemyType == kType)
                 {
                     ++iRes;
                 }

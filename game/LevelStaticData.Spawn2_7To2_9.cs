@@ -14,9 +14,9 @@ public partial class LevelStaticData
     /// </summary>
     private void Spawn_2_7()
     {
-        // Passed to the LevelLogicInfo constructor as the lane count for this stage.
-        const int lineCout = 6;
-        LevelLogicInfo logicInfo = new LevelLogicInfo(lineCout);
+        // Passed to the LevelLogicInfo constructor as the wave count for this stage.
+        const int waveCount = 6;
+        LevelLogicInfo logicInfo = new LevelLogicInfo(waveCount);
         logicInfo.m_LevelID = 23;
 
         // AddEnemy calls with no Wait between them form one group. Here three enemies enter lanes
@@ -151,7 +151,7 @@ public partial class LevelStaticData
 
 
     /// <summary>
-    /// Builds level 24 from seven waves, following the same StartWave, AddEnemy, Wait and EndWave
+    /// Builds level 24 from six waves, following the same StartWave, AddEnemy, Wait and EndWave
     /// order as level 23.
     /// </summary>
     private void Spawn_2_8()
@@ -322,8 +322,8 @@ public partial class LevelStaticData
     /// </summary>
     private void Spawn_2_9()
     {
-        const int lineCout = 6;
-        LevelLogicInfo logicInfo = new LevelLogicInfo(lineCout);
+        const int waveCount = 6;
+        LevelLogicInfo logicInfo = new LevelLogicInfo(waveCount);
         logicInfo.m_LevelID = 25;
 
         logicInfo.StartWave(7);

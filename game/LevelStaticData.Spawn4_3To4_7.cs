@@ -74,31 +74,31 @@ public partial class LevelStaticData{
 		// Fifteen rows of two enemies each. Lanes are 2 and 6 for i 0 to 4, 1 and 3 for i 5 to 9,
 		// and 5 and 7 for i 10 to 14.
 		levelLogic.StartWave(30);
-		int moveType = 2;
-		int moveType2 = 6;
+		int leftLane = 2;
+		int rightLane = 6;
 		for(int i = 0 ; i < 15 ; i++)
 		{
-			// moveType starts at 2 and 6 before the loop, so iterations 0 to 4 need no branch.
+			// leftLane and rightLane start at 2 and 6 before the loop, so iterations 0 to 4 need no branch.
 			if(i >= 5 && i < 10)
 			{
-				moveType = 1;
-				moveType2 = 3;
+				leftLane = 1;
+				rightLane = 3;
 			}
 			else if(i >= 10 && i < 15)
 			{
-				moveType = 5;
-				moveType2 = 7;
+				leftLane = 5;
+				rightLane = 7;
 			}
 			// The fourth argument is i * 2, so these rows use 0, 2, 4 up to 28 and no Wait is
 			// needed inside the loop.
-			levelLogic.AddEnemy(moveType,topY1,ENEMY_TYPE.ENEMY_PROFESSOR, i * 2);
-			levelLogic.AddEnemy(moveType2,topY1,ENEMY_TYPE.ENEMY_NUNCHUCK, i * 2);
+			levelLogic.AddEnemy(leftLane,topY1,ENEMY_TYPE.ENEMY_PROFESSOR, i * 2);
+			levelLogic.AddEnemy(rightLane,topY1,ENEMY_TYPE.ENEMY_NUNCHUCK, i * 2);
 		}
 		levelLogic.EndWave();
 
 		levelLogic.StartWave(30);
-		moveType = 3;
-		moveType2 = 5;
+		leftLane = 3;
+		rightLane = 5;
 		// Lane 4 always gets a nunchuck, flanked by professors. The flanks are lanes 3 and 5 for i
 		// 0 to 4 and lanes 2 and 6 for i 5 to 9.
 		for(int i = 0 ; i < 10 ; i++)
@@ -106,16 +106,16 @@ public partial class LevelStaticData{
 			// Widens the flanks once, at i == 5. The i > 0 test keeps the first row at 3 and 5.
 			if(i > 0 && i % 5 == 0)
 			{
-				moveType --;
-				moveType2 ++;
-				// With ten iterations moveType2 reaches only 6, so this cap holds it at lane 7
+				leftLane --;
+				rightLane ++;
+				// With ten iterations rightLane reaches only 6, so this cap holds it at lane 7
 				// only if the loop is lengthened.
-				if(moveType2 > 7)
-					moveType2 = 7;
+				if(rightLane > 7)
+					rightLane = 7;
 			}
-			levelLogic.AddEnemy(moveType,topY1,ENEMY_TYPE.ENEMY_PROFESSOR, i * 2);
+			levelLogic.AddEnemy(leftLane,topY1,ENEMY_TYPE.ENEMY_PROFESSOR, i * 2);
 			levelLogic.AddEnemy(4,topY1,ENEMY_TYPE.ENEMY_NUNCHUCK, i * 2);
-			levelLogic.AddEnemy(moveType2,topY1,ENEMY_TYPE.ENEMY_PROFESSOR, i * 2);
+			levelLogic.AddEnemy(rightLane,topY1,ENEMY_TYPE.ENEMY_PROFESSOR, i * 2);
 		}
 		levelLogic.EndWave();
 

@@ -5,7 +5,7 @@ public partial class LevelStaticData
     Dictionary<int, LevelLogicInfo> m_LevelLogicMap;
     LevelLogicInfo m_SurviveLogicInfo;
 
-    int topY1 = 340;
+    int topY1 = Common.ENEMY_SPAWN_TOP;
     int topY2 = 170;
     int topY3 = -30;
 

@@ -25,9 +25,9 @@ public class LogoController : MonoBehaviour {
 			float userTextureWidth = guiTexture.texture.width;
 		    float userTextureHeight = guiTexture.texture.height;
 		    
-		    float m_Ratio = (float)Screen.height / (float)Screen.width;
+		    float screenRatio = (float)Screen.height / (float)Screen.width;
 		    // Screens taller than 1.5 times their width fit to width; all others fit to height.
-		    if (m_Ratio > 1.5f)
+		    if (screenRatio > 1.5f)
 		    {
 				userTextureWidth = Screen.width;
 		    	userTextureHeight = (float)guiTexture.texture.height / (float)guiTexture.texture.width * userTextureWidth;

@@ -60,9 +60,9 @@ public class MenuSurviveController:MonoBehaviour {
 		GameRunningData.m_pIns.isGaming = true;
 
 		// All three slots holding type 0 means no character is equipped.
-		if ((int)GameRunningData.m_pIns.m_EquipNPCs [0].type == 0
-		    && (int)GameRunningData.m_pIns.m_EquipNPCs [1].type == 0
-		    && (int)GameRunningData.m_pIns.m_EquipNPCs [2].type == 0) {
+		if (GameRunningData.m_pIns.m_EquipNPCs [0].type == NPC_TYPE.NPC_NONE
+		    && GameRunningData.m_pIns.m_EquipNPCs [1].type == NPC_TYPE.NPC_NONE
+		    && GameRunningData.m_pIns.m_EquipNPCs [2].type == NPC_TYPE.NPC_NONE) {
 			PanelUIController.usingIn.SelectNPCJudge ();
 			return;
 		}
@@ -135,17 +135,17 @@ public class MenuSurviveController:MonoBehaviour {
 	
 	private void DestroyEnemy()
 	{
-		GameObject[] npcs = GameObject.FindGameObjectsWithTag ("Enemy");
-		foreach (GameObject NPC in npcs) {
-			GameObject.Destroy (NPC);
+		GameObject[] enemies = GameObject.FindGameObjectsWithTag ("Enemy");
+		foreach (GameObject enemy in enemies) {
+			GameObject.Destroy (enemy);
 		}
 	}
 	
 	private void DestroyEnemyBullet()
 	{
-		GameObject[] npcs = GameObject.FindGameObjectsWithTag ("EnemyBullet");
-		foreach (GameObject NPC in npcs) {
-			GameObject.Destroy (NPC);
+		GameObject[] bullets = GameObject.FindGameObjectsWithTag ("EnemyBullet");
+		foreach (GameObject bullet in bullets) {
+			GameObject.Destroy (bullet);
 		}
 	}
 	
@@ -167,17 +167,17 @@ public class MenuSurviveController:MonoBehaviour {
 	
 	private void DestroyEffect()
 	{
-		GameObject[] npcs = GameObject.FindGameObjectsWithTag ("Effect");
-		foreach (GameObject NPC in npcs) {
-			GameObject.Destroy (NPC);
+		GameObject[] effects = GameObject.FindGameObjectsWithTag ("Effect");
+		foreach (GameObject effect in effects) {
+			GameObject.Destroy (effect);
 		}
 	}
 	
 	private void DestroyShadow()
 	{
-		GameObject[] npcs = GameObject.FindGameObjectsWithTag ("Shadow");
-		foreach (GameObject NPC in npcs) {
-			GameObject.Destroy (NPC);
+		GameObject[] shadows = GameObject.FindGameObjectsWithTag ("Shadow");
+		foreach (GameObject shadow in shadows) {
+			GameObject.Destroy (shadow);
 		}
 	}
 }

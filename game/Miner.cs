@@ -7,7 +7,7 @@ using EasyMotion2D;
 public class Miner : EnemyBase
 {
     int m_BlockCount;
-    float timeInit = 0;
+    float m_PhaseTime = 0;
     float timeRate = 5f;
     public override void Init()
     {
@@ -72,11 +72,11 @@ public class Miner : EnemyBase
         // Timer runs only while moving or hiding, so attacks and waits hold the cycle.
         if (m_CurrentState == ENEMY_STATE.ENEMY_MOVE || m_CurrentState == ENEMY_STATE.ENEMY_SKILL)
         {
-            timeInit += Time.deltaTime;
+            m_PhaseTime += Time.deltaTime;
             // With timeRate 5 the enemy moves 5 s, hides 5 s, then repeats.
-            if (timeInit >= timeRate)
+            if (m_PhaseTime >= timeRate)
             {
-                timeInit = 0;
+                m_PhaseTime = 0;
                 if (m_CurrentState == ENEMY_STATE.ENEMY_MOVE)
                 {
                     PreHide();
