@@ -103,10 +103,10 @@ public class NPCBase : MonoBehaviour
 		if (Force.y < fSin) {
 			if (Force.x >= 0) {
 				m_Direction = new Vector3 (fCos, fSin, 0);
-				fAngle = 30f;
+				fAngle = Common.MIN_SHOOT_ANGLE;
 			} else {
 				m_Direction = new Vector3 (-fCos, fSin, 0);
-				fAngle = 150f;
+				fAngle = Common.MAX_SHOOT_ANGLE;
 			}
 		} else {
 			m_Direction = Force;
@@ -132,10 +132,10 @@ public class NPCBase : MonoBehaviour
 
 			if (dir.x >= 0) {
 				m_Direction = new Vector3 (fCos, fSin, 0);
-				fAngle = 30f;
+				fAngle = Common.MIN_SHOOT_ANGLE;
 			} else {
 				m_Direction = new Vector3 (-fCos, fSin, 0);
-				fAngle = 150f;
+				fAngle = Common.MAX_SHOOT_ANGLE;
 			}
 		} else {
 			m_Direction = dir;
@@ -208,8 +208,7 @@ public class NPCBase : MonoBehaviour
 		// A new animal takes on an active awake power-up straight away, except in betting mode.
 		if (EffectFactory.m_pInstance.IsUsingAwakeEffect () && !NPCManager.m_pInstance.m_IsBettingMode) {
 			
-			MsgItemAwake npcBattleInfo = new MsgItemAwake ();
-			MSG_Game (npcBattleInfo);
+			MSG_Game (new MsgItemAwake ());
 		}
 	}
 
@@ -400,10 +399,9 @@ public class NPCBase : MonoBehaviour
 	public void WaitShoot ()
 	{
 		// Manual Depth
-		float newPos = (0.1f * transform.position.y + 60.0f);
 		// The depth follows y, e.g. y = -300 gives 30 and y = 100 gives 70, so lower animals are
 		// drawn in front.
-		int nDepth = (int)newPos;
+		int nDepth = (int)(0.1f * transform.position.y + 60.0f);
 		
 		if (m_pSate == null) {
 			Invoke ("WaitShoot", 1);

@@ -39,8 +39,7 @@ public class NPCBear : NPCBase {
 
 		//	攻击范围内周围的敌人；
 		//	从被攻击者和攻击者中间算起
-		Vector3 tPosition = (transform.position + BeAttacker.transform.position) / 2;
-		checkBeAttacker( tPosition );
+		checkBeAttacker( (transform.position + BeAttacker.transform.position) / 2 );
 
 		if ( m_bFury ) {
 			// Doubling the stat in place affects every later read of m_Attack by this NPC.

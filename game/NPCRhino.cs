@@ -6,7 +6,7 @@ using UnityEngine;
 public class NPCRhino : NPCBase {
 
 	private int m_AttackCount;
-	private int iTempCount;
+	private int m_HitCount;
 
 	public override void Init() {
 		
@@ -34,7 +34,7 @@ public class NPCRhino : NPCBase {
 		
 		// Counts every hit, so with attackNumb 3 the hits numbered 1 to 3 deal damage and the 4th
 		// kills the rhino without dealing damage.
-		iTempCount++;
+		m_HitCount++;
 		if ( m_bFury ) {
 			// Fury doubles m_Attack on every hit, so it compounds across a multi-hit charge.
 			m_Attack *= 2;
@@ -53,7 +53,7 @@ public class NPCRhino : NPCBase {
 			}
 		}
 
-		if(iTempCount > m_AttackCount)
+		if(m_HitCount > m_AttackCount)
 		{			
 			ChangeState(NPC_STATE.NPC_DIE);
 		}else{

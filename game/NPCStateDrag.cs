@@ -20,7 +20,7 @@ public class NPCStateDrag : NPCStateBase {
 
 	float kDis2;
 	float kDis;
-	Vector3 kDir1;
+	Vector3 shootDir;
 	Vector3 kDragPos;
 	float offsetDrag;
 
@@ -136,7 +136,7 @@ public class NPCStateDrag : NPCStateBase {
 
 				kDragPos = new Vector3(hit.point.x, hit.point.y + offsetNPC, 0f);
 
-				kDir1 = new Vector3(m_NPC.m_Direction.x, m_NPC.m_Direction.y, m_NPC.m_Direction.z);
+				shootDir = new Vector3(m_NPC.m_Direction.x, m_NPC.m_Direction.y, m_NPC.m_Direction.z);
 
 				//不同NPC的横坐标偏移量校准
 				switch (m_NPC.m_Tpye)
@@ -245,7 +245,7 @@ public class NPCStateDrag : NPCStateBase {
 
 				// Crossing y = -200 while touching launches immediately along the last touch
 				// delta.
-				if(m_NPC.transform.position.y >= -200f && Input.touchCount > 0)	//表示touch已经超过200f, NPC已经朝屏幕外飞行，
+				if(m_NPC.transform.position.y >= Common.SHOOT_LINE && Input.touchCount > 0)	//表示touch已经超过200f, NPC已经朝屏幕外飞行，
 				{
 					pointEnd = kDragPos;
 					timeEnd = Time.time;
@@ -268,8 +268,8 @@ public class NPCStateDrag : NPCStateBase {
 							m_NPC.m_Direction.y = 1;
 						}
 						
-						kDir1 = new Vector3(m_NPC.m_Direction.x, m_NPC.m_Direction.y, m_NPC.m_Direction.z);
-						m_NPC.ChangeDirection(distanceTimeRatio*kDir1);
+						shootDir = new Vector3(m_NPC.m_Direction.x, m_NPC.m_Direction.y, m_NPC.m_Direction.z);
+						m_NPC.ChangeDirection(distanceTimeRatio*shootDir);
 						m_NPC.ChangeState(NPC_STATE.NPC_SHOOT);
 						
 						NPCManager.m_pInstance.nextTime = Time.time;
@@ -297,8 +297,8 @@ public class NPCStateDrag : NPCStateBase {
 						}
 
 						
-						kDir1 = new Vector3(m_NPC.m_Direction.x, m_NPC.m_Direction.y, m_NPC.m_Direction.z);
-						m_NPC.ChangeDirection(distanceTimeRatio*kDir1);
+						shootDir = new Vector3(m_NPC.m_Direction.x, m_NPC.m_Direction.y, m_NPC.m_Direction.z);
+						m_NPC.ChangeDirection(distanceTimeRatio*shootDir);
 						m_NPC.ChangeState(NPC_STATE.NPC_SHOOT);
 						
 						NPCManager.m_pInstance.nextTime = Time.time;
@@ -320,12 +320,12 @@ public class NPCStateDrag : NPCStateBase {
 
 			// If released above -200 the NPC first launches straight up; the speed check below may
 			// then launch it again.
-			if(m_NPC.transform.position.y >= -200f)
+			if(m_NPC.transform.position.y >= Common.SHOOT_LINE)
 			{
 				m_NPC.m_Direction = new Vector3(0,1,0);
 				m_NPC.m_Direction.Normalize();
-				kDir1 = new Vector3(m_NPC.m_Direction.x, m_NPC.m_Direction.y, m_NPC.m_Direction.z);
-				m_NPC.ChangeDirection(kDir1);
+				shootDir = new Vector3(m_NPC.m_Direction.x, m_NPC.m_Direction.y, m_NPC.m_Direction.z);
+				m_NPC.ChangeDirection(shootDir);
 				m_NPC.ChangeState(NPC_STATE.NPC_SHOOT);
 				
 				NPCManager.m_pInstance.nextTime = Time.time;
@@ -349,14 +349,14 @@ public class NPCStateDrag : NPCStateBase {
 				
 				m_NPC.m_Direction = pointEnd - pointStarNormal;
 				m_NPC.m_Direction.Normalize();
-				kDir1 = new Vector3(m_NPC.m_Direction.x, m_NPC.m_Direction.y, m_NPC.m_Direction.z);
-				m_NPC.ChangeDirection(distanceTimeRatio*kDir1);
+				shootDir = new Vector3(m_NPC.m_Direction.x, m_NPC.m_Direction.y, m_NPC.m_Direction.z);
+				m_NPC.ChangeDirection(distanceTimeRatio*shootDir);
 				m_NPC.ChangeState(NPC_STATE.NPC_SHOOT);
 				
 				NPCManager.m_pInstance.nextTime = Time.time;
 				NPCManager.m_pInstance.ReRandomPos();
 			}
-			else if(m_NPC.transform.position.y < -200f)
+			else if(m_NPC.transform.position.y < Common.SHOOT_LINE)
 			{
 				//检查触控点的坐标，并更新NPC的横坐标
 				

@@ -71,12 +71,12 @@ public class NPCStateShoot : NPCStateBase {
 		m_ShootTime += Time.deltaTime;
 
 		//飞行线
-		float xR2 = m_NPC.transform.position.x;
+		float npcX = m_NPC.transform.position.x;
 
 		if(m_NPC.transform.position.y > -120f && NPCEndPosJudge == true)
 		{
 			NPCEndPosJudge = false;
-			m_NPC.transform.position = new Vector3(xR2, -120, 0);
+			m_NPC.transform.position = new Vector3(npcX, -120, 0);
 		}
 
 		// Speed scales with m_Direction's length, so a drag multiplier of up to 3 flies up to
@@ -140,24 +140,23 @@ public class NPCStateShoot : NPCStateBase {
 			}
 
 			// Walls flip only the x direction, keeping the launch speed.
-			Vector3 NewDirection = new Vector3(-m_NPC.m_Direction.x, m_NPC.m_Direction.y, m_NPC.m_Direction.z);
-			m_NPC.ChangeDirection(NewDirection);
+			m_NPC.ChangeDirection(new Vector3(-m_NPC.m_Direction.x, m_NPC.m_Direction.y, m_NPC.m_Direction.z));
 			
 			//增加碰墙的视觉效果
 			EffectBase effectWallHit = EffectFactory.m_pInstance.GetEffectFromPool(EFFECT_TYPE.Effect_WallHit);
 			if(effectWallHit != null)
 			{
-				Vector3 tempVec3 = m_NPC.transform.position;
+				Vector3 hitEffectPos = m_NPC.transform.position;
 				if(other.gameObject.name == "LeftWall")
 				{
 					// The hit effect is pushed 30 units inward from the wall it struck.
-					tempVec3.x = EnemyManager.m_pInstance.GetLeftWallPositionX() + 30;
+					hitEffectPos.x = EnemyManager.m_pInstance.GetLeftWallPositionX() + 30;
 				}
 				else if(other.gameObject.name == "RightWall")
 				{
-					tempVec3.x = EnemyManager.m_pInstance.GetRightWallPositionX() - 30;
+					hitEffectPos.x = EnemyManager.m_pInstance.GetRightWallPositionX() - 30;
 				}
-				effectWallHit.transform.position = tempVec3;
+				effectWallHit.transform.position = hitEffectPos;
 				effectWallHit.PlayEffect();
 			}
 		}

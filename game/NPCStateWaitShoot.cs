@@ -79,8 +79,7 @@ public class NPCStateWaitShoot : NPCStateBase {
 				   hit.collider.gameObject == m_NPC.gameObject)		//如果catch到的对象不是相应的NPC，返回；
 				{
 
-					GameObject objHit = hit.collider.gameObject;
-					NPCBase hitTarget = objHit.GetComponent("NPCBase") as NPCBase;
+					NPCBase hitTarget = hit.collider.gameObject.GetComponent("NPCBase") as NPCBase;
 					hitTarget.ChangeState(NPC_STATE.NPC_DRAG);
 
 					
@@ -89,15 +88,15 @@ public class NPCStateWaitShoot : NPCStateBase {
 		}
 
 		//自动射击
-		if(m_NPC.transform.position.y >= -200f)
+		if(m_NPC.transform.position.y >= Common.SHOOT_LINE)
 		{
-			Vector3 OriginDir = new Vector3(m_NPC.m_Direction.x, m_NPC.m_Direction.y, m_NPC.m_Direction.z);
+			Vector3 shootDir = new Vector3(m_NPC.m_Direction.x, m_NPC.m_Direction.y, m_NPC.m_Direction.z);
 
 			m_NPC.m_Direction = new Vector3(0,1,0);
 			m_NPC.m_Direction.Normalize();
 
-			OriginDir = new Vector3(m_NPC.m_Direction.x, m_NPC.m_Direction.y, m_NPC.m_Direction.z);
-			m_NPC.ChangeDirection(OriginDir);
+			shootDir = new Vector3(m_NPC.m_Direction.x, m_NPC.m_Direction.y, m_NPC.m_Direction.z);
+			m_NPC.ChangeDirection(shootDir);
 			m_NPC.ChangeState(NPC_STATE.NPC_SHOOT);
 			
 			// Launching records the shot time and rerolls positions on the manager, the same as

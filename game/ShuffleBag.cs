@@ -56,11 +56,11 @@ public class ShuffleBag<T> {
         {
             // Fisher-Yates: picks from the unshuffled front part and swaps the pick into the last
             // unshuffled slot.
-            int a = r.Next(0, m_Num-i);
+            int pick = r.Next(0, m_Num-i);
             T temp = m_ItemList[m_Num-i-1];
 
-            m_ItemList[m_Num-i-1] = m_ItemList[a];
-            m_ItemList[a] = temp;
+            m_ItemList[m_Num-i-1] = m_ItemList[pick];
+            m_ItemList[pick] = temp;
         }
 	}
 }
@@ -85,9 +85,7 @@ public class ShuffleBagManager<T> {
 			return false;
 		}
 		
-		ShuffleBag<T> newBag = new ShuffleBag<T>(items);
-
-		m_ShuffleBagMap.Add(name, newBag);
+		m_ShuffleBagMap.Add(name, new ShuffleBag<T>(items));
 
 		return true;
 	}

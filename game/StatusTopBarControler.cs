@@ -31,10 +31,10 @@ public class StatusTopBarControler : MonoBehaviour {
 		existGold.Text = GameRunningData.m_pIns.m_GlobleMoney + "";
 		existGem.Text = GameRunningData.m_pIns.m_GlobleGem + "";
 		
-		int preLevelNumber = GameRunningData.m_pIns.m_CurrentSelectChapter - 1;
+		int preChapterCount = GameRunningData.m_pIns.m_CurrentSelectChapter - 1;
 		// Levels are numbered across chapters, 16 per chapter; e.g. chapter 3, level 35 shows as
 		// level 35 - 2*16 = 3.
-		int iLevel = GameRunningData.m_pIns.m_CurrentSelectLevel - preLevelNumber * 16;
+		int iLevel = GameRunningData.m_pIns.m_CurrentSelectLevel - preChapterCount * 16;
 		// If the result is zero or negative, the stored number is shown unchanged.
 		if (iLevel <= 0)
 			iLevel = GameRunningData.m_pIns.m_CurrentSelectLevel;
@@ -81,7 +81,7 @@ public class StatusTopBarControler : MonoBehaviour {
 
 		// With fewer than three slots filled, warn when more spell items are activated and in
 		// stock than slots are filled; e.g. 2 slots filled and 3 activated items warns.
-		if( nItemNum < 3 && nActivedSpellItem>nItemNum){  
+		if( nItemNum < Common.numbTypeItem && nActivedSpellItem>nItemNum){  
 			ItemEquipWarning.SetActiveRecursively(true);
 			hasWarning=true;
 		}

@@ -97,7 +97,7 @@ public class SurviveUIController : MonoBehaviour
 		AddGem(0);
 
 		// 初始化宝箱数据
-		for( int i = 0; i < 3; ++i )
+		for( int i = 0; i < Common.MAX_BAG_ITEM_NUM; ++i )
 		{
 			ChangeItemBagNum(i, 0);
 		}
@@ -125,7 +125,7 @@ public class SurviveUIController : MonoBehaviour
 		// Keys carry the slot index, for example slot 0 holding a dog at level 3 gives
 		// npcName0="Dog" and npcLevel0="3". This keeps keys unique, because Add throws on a
 		// duplicate. A slot of unlisted type adds no keys and leaves a gap in the numbering.
-		System.Collections.Generic.Dictionary<string, string> survivaletailerror = new System.Collections.Generic.Dictionary<string, string>();
+		System.Collections.Generic.Dictionary<string, string> eventMap = new System.Collections.Generic.Dictionary<string, string>();
 		string wave = CurrentWaveNum.ToString();
 		
 		for(int i = 0; i < GameRunningData.m_pIns.m_EquipNPCs.Length; i++)
@@ -187,13 +187,13 @@ public class SurviveUIController : MonoBehaviour
 			{
 				string savenpcname = "npcName"+i;
 				string savenpclevel = "npcLevel"+i;
-				survivaletailerror.Add (savenpcname,calss);
-				survivaletailerror.Add (savenpclevel,level);
+				eventMap.Add (savenpcname,calss);
+				eventMap.Add (savenpclevel,level);
 			}
 		}
 		
-		FlurryAndroid.logEvent("SurviveStart",survivaletailerror);
-		Analytics.Event("SurviveStart", survivaletailerror);
+		FlurryAndroid.logEvent("SurviveStart",eventMap);
+		Analytics.Event("SurviveStart", eventMap);
 	}
 
     void    Start()
@@ -744,9 +744,7 @@ public class SurviveUIController : MonoBehaviour
 		// Changes the global gem total, not a per-run count. AddGem(0) only redraws it.
 		GameRunningData.m_pIns.m_GlobleGem += GemNum;
 	
-		string		strGenText = GameRunningData.m_pIns.m_GlobleGem.ToString();
-	
-		GemText.text = strGenText;
+		GemText.text = GameRunningData.m_pIns.m_GlobleGem.ToString();
 		
 		
 		if(ItemManager.m_pInstance.m_RandomItemObject != null)

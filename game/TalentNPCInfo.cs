@@ -63,11 +63,11 @@ public class TalentNPCInfo : MonoBehaviour
 	/// <summary>
 	/// Turns on the maxLevel group for any name, because the activation sits before the switch.
 	/// </summary>
-	public void NeedLevel(string tempString)
+	public void NeedLevel(string animalName)
 	{
 		maxLevel.SetActiveRecursively(true);
 		
-		switch (tempString)
+		switch (animalName)
 		{
 		case ("Bird"):
 			break;
@@ -79,9 +79,9 @@ public class TalentNPCInfo : MonoBehaviour
 	/// labels show "--". Both scratch slots get the current values so that index 1 never holds
 	/// another animal's figure. A name outside the eleven cases changes nothing.
 	/// </summary>
-	public void DisplayMaxInfo(string tempString)
+	public void DisplayMaxInfo(string animalName)
 	{
-		switch (tempString)
+		switch (animalName)
 		{
 		case ("Dog"):
 			numbAttack = 0;
@@ -255,9 +255,9 @@ public class TalentNPCInfo : MonoBehaviour
 	/// is maxed, DisplayMaxInfo is the call to use. A name outside the eleven cases changes
 	/// nothing.
 	/// </summary>
-	public void DisplayAttackInfo(string tempString)
+	public void DisplayAttackInfo(string animalName)
 	{
-		switch (tempString)
+		switch (animalName)
 		{
 		case ("Dog"):
 			numbAttack = 0;
@@ -432,17 +432,17 @@ public class TalentNPCInfo : MonoBehaviour
 	
 	/// <summary>
 	/// Shows exactly one stat group and hides the other ten. infoNPC needs at least 11 entries, and
-	/// iTemp is expected to be in 0..10. Any other value hides every group.
+	/// showIndex is expected to be in 0..10. Any other value hides every group.
 	/// </summary>
-	public void HideOthers(int iTemp)
+	public void HideOthers(int showIndex)
 	{
 		for(int i=0;i<11;i++)
 		{
-			if (i != iTemp)
+			if (i != showIndex)
 			{
 				infoNPC[i].SetActiveRecursively(false);
 			}
-			else if (i == iTemp)
+			else if (i == showIndex)
 			{
 				infoNPC[i].SetActiveRecursively(true);
 			}

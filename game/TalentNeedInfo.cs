@@ -33,9 +33,9 @@ public class TalentNeedInfo : MonoBehaviour
 	
 	}
 	
-	public void DisplayNeedInfo(string tempString)
+	public void DisplayNeedInfo(string animalName)
 	{
-		switch (tempString)
+		switch (animalName)
 		{
 		case ("Bird"):
 			numbNeed = 0;
@@ -106,15 +106,15 @@ public class TalentNeedInfo : MonoBehaviour
 	/// Shows one requirement group out of ten and sets the matching name labels. needInfo needs 10
 	/// entries.
 	/// </summary>
-	public void HideOthers(int iTemp)
+	public void HideOthers(int showIndex)
 	{
 		for(int i=0;i<10;i++)
 		{
-			if (i != iTemp)
+			if (i != showIndex)
 			{
 				needInfo[i].SetActiveRecursively(false);
 			}
-			else if (i == iTemp)
+			else if (i == showIndex)
 			{
 				needInfo[i].SetActiveRecursively(true);
 			}
@@ -129,13 +129,13 @@ public class TalentNeedInfo : MonoBehaviour
 			needName[i].SetActiveRecursively(false);
 			// Elephant is the only animal whose name spans three labels, 9, 10 and 11, so needName
 			// is expected to reach index 11 in that case.
-			if (iTemp == 9)
+			if (showIndex == 9)
 			{
 				needName[9].SetActiveRecursively(true);
 				needName[10].SetActiveRecursively(true);
 				needName[11].SetActiveRecursively(true);
 			}
-			else if (i == iTemp)
+			else if (i == showIndex)
 			{
 				needName[i].SetActiveRecursively(true);
 			}

@@ -230,8 +230,7 @@ public class TalentNPC : MonoBehaviour {
         {
             var parameters = new System.Collections.Generic.Dictionary<string, string>();
 
-            string whichLevel = GetChapterAndLevelString(false);
-            parameters.Add("gameLevel", whichLevel);
+            parameters.Add("gameLevel", GetChapterAndLevelString(false));
             parameters.Add("npcName", nameNPC);
             parameters.Add("npcLevel", npcLevel);
             // The same parameter dictionary goes to both Flurry and Umeng.
@@ -247,9 +246,9 @@ public class TalentNPC : MonoBehaviour {
     /// goes negative, the store is opened and the deduction is refunded, so the balance never stays
     /// below zero and the level is unchanged.
     /// </summary>
-    public void HandleUpgradeGold(string tempString)
+    public void HandleUpgradeGold(string animalName)
     {
-        switch (tempString)
+        switch (animalName)
         {
             case "Dog":
                 if (GameRunningData.m_pIns.levelDog < 5)
@@ -263,7 +262,7 @@ public class TalentNPC : MonoBehaviour {
                     // more counts as affordable, including spending down to exactly 0.
                     if (GameRunningData.m_pIns.m_GlobleMoney < 0)
                     {
-                        PanelUIController p = panelUIController.GetComponent<PanelUIController>() as PanelUIController;
+                        PanelUIController p = panelUIController.GetComponent<PanelUIController>();
                         p.Invoke_OpenIAPPanel();
                         // Restores the balance because the upgrade did not happen.
                         GameRunningData.m_pIns.m_GlobleMoney += iUpgradeGold;
@@ -276,7 +275,7 @@ public class TalentNPC : MonoBehaviour {
                         GameRunningData.m_pIns.LevelLimit();
                         maxLevel.SetActiveRecursively(false);
                         levelNPC.Text = (GameRunningData.m_pIns.levelDog).ToString() + "  5";
-                        StatusTopBarControler s = statusBar.GetComponent<StatusTopBarControler>() as StatusTopBarControler;
+                        StatusTopBarControler s = statusBar.GetComponent<StatusTopBarControler>();
                         s.DisplayMoney();
                         // Shows the price of the next level, which is now one step higher.
                         DisplayUpgradeGold("Dog");
@@ -301,7 +300,7 @@ public class TalentNPC : MonoBehaviour {
                     GameRunningData.m_pIns.m_GlobleMoney -= iUpgradeGold;
                     if (GameRunningData.m_pIns.m_GlobleMoney < 0)
                     {
-                        PanelUIController p = panelUIController.GetComponent<PanelUIController>() as PanelUIController;
+                        PanelUIController p = panelUIController.GetComponent<PanelUIController>();
                         p.Invoke_OpenIAPPanel();
                         GameRunningData.m_pIns.m_GlobleMoney += iUpgradeGold;
                     }
@@ -311,7 +310,7 @@ public class TalentNPC : MonoBehaviour {
                         GameRunningData.m_pIns.LevelLimit();
                         maxLevel.SetActiveRecursively(false);
                         levelNPC.Text = (GameRunningData.m_pIns.levelBird).ToString() + "  5";
-                        StatusTopBarControler s = statusBar.GetComponent<StatusTopBarControler>() as StatusTopBarControler;
+                        StatusTopBarControler s = statusBar.GetComponent<StatusTopBarControler>();
                         s.DisplayMoney();
                         DisplayUpgradeGold("Bird");
                     }
@@ -330,7 +329,7 @@ public class TalentNPC : MonoBehaviour {
                     GameRunningData.m_pIns.m_GlobleMoney -= iUpgradeGold;
                     if (GameRunningData.m_pIns.m_GlobleMoney < 0)
                     {
-                        PanelUIController p = panelUIController.GetComponent<PanelUIController>() as PanelUIController;
+                        PanelUIController p = panelUIController.GetComponent<PanelUIController>();
                         p.Invoke_OpenIAPPanel();
                         GameRunningData.m_pIns.m_GlobleMoney += iUpgradeGold;
                     }
@@ -340,7 +339,7 @@ public class TalentNPC : MonoBehaviour {
                         GameRunningData.m_pIns.LevelLimit();
                         maxLevel.SetActiveRecursively(false);
                         levelNPC.Text = (GameRunningData.m_pIns.levelHedgehog).ToString() + "  5";
-                        StatusTopBarControler s = statusBar.GetComponent<StatusTopBarControler>() as StatusTopBarControler;
+                        StatusTopBarControler s = statusBar.GetComponent<StatusTopBarControler>();
                         s.DisplayMoney();
                         DisplayUpgradeGold("Hedgehog");
                     }
@@ -359,7 +358,7 @@ public class TalentNPC : MonoBehaviour {
                     GameRunningData.m_pIns.m_GlobleMoney -= iUpgradeGold;
                     if (GameRunningData.m_pIns.m_GlobleMoney < 0)
                     {
-                        PanelUIController p = panelUIController.GetComponent<PanelUIController>() as PanelUIController;
+                        PanelUIController p = panelUIController.GetComponent<PanelUIController>();
                         p.Invoke_OpenIAPPanel();
                         GameRunningData.m_pIns.m_GlobleMoney += iUpgradeGold;
                     }
@@ -369,7 +368,7 @@ public class TalentNPC : MonoBehaviour {
                         GameRunningData.m_pIns.LevelLimit();
                         maxLevel.SetActiveRecursively(false);
                         levelNPC.Text = (GameRunningData.m_pIns.levelTurtle).ToString() + "  5";
-                        StatusTopBarControler s = statusBar.GetComponent<StatusTopBarControler>() as StatusTopBarControler;
+                        StatusTopBarControler s = statusBar.GetComponent<StatusTopBarControler>();
                         s.DisplayMoney();
                         DisplayUpgradeGold("Turtle");
                     }
@@ -391,7 +390,7 @@ public class TalentNPC : MonoBehaviour {
                     GameRunningData.m_pIns.m_GlobleMoney -= iUpgradeGold;
                     if (GameRunningData.m_pIns.m_GlobleMoney < 0)
                     {
-                        PanelUIController p = panelUIController.GetComponent<PanelUIController>() as PanelUIController;
+                        PanelUIController p = panelUIController.GetComponent<PanelUIController>();
                         p.Invoke_OpenIAPPanel();
                         GameRunningData.m_pIns.m_GlobleMoney += iUpgradeGold;
                     }
@@ -401,7 +400,7 @@ public class TalentNPC : MonoBehaviour {
                         GameRunningData.m_pIns.LevelLimit();
                         maxLevel.SetActiveRecursively(false);
                         levelNPC.Text = (GameRunningData.m_pIns.levelWolf).ToString() + "  5";
-                        StatusTopBarControler s = statusBar.GetComponent<StatusTopBarControler>() as StatusTopBarControler;
+                        StatusTopBarControler s = statusBar.GetComponent<StatusTopBarControler>();
                         s.DisplayMoney();
                         DisplayUpgradeGold("Wolf");
                     }
@@ -420,7 +419,7 @@ public class TalentNPC : MonoBehaviour {
                     GameRunningData.m_pIns.m_GlobleMoney -= iUpgradeGold;
                     if (GameRunningData.m_pIns.m_GlobleMoney < 0)
                     {
-                        PanelUIController p = panelUIController.GetComponent<PanelUIController>() as PanelUIController;
+                        PanelUIController p = panelUIController.GetComponent<PanelUIController>();
                         p.Invoke_OpenIAPPanel();
                         GameRunningData.m_pIns.m_GlobleMoney += iUpgradeGold;
                     }
@@ -430,7 +429,7 @@ public class TalentNPC : MonoBehaviour {
                         GameRunningData.m_pIns.LevelLimit();
                         maxLevel.SetActiveRecursively(false);
                         levelNPC.Text = (GameRunningData.m_pIns.levelRhino).ToString() + "  5";
-                        StatusTopBarControler s = statusBar.GetComponent<StatusTopBarControler>() as StatusTopBarControler;
+                        StatusTopBarControler s = statusBar.GetComponent<StatusTopBarControler>();
                         s.DisplayMoney();
                         DisplayUpgradeGold("Rhino");
                     }
@@ -449,7 +448,7 @@ public class TalentNPC : MonoBehaviour {
                     GameRunningData.m_pIns.m_GlobleMoney -= iUpgradeGold;
                     if (GameRunningData.m_pIns.m_GlobleMoney < 0)
                     {
-                        PanelUIController p = panelUIController.GetComponent<PanelUIController>() as PanelUIController;
+                        PanelUIController p = panelUIController.GetComponent<PanelUIController>();
                         p.Invoke_OpenIAPPanel();
                         GameRunningData.m_pIns.m_GlobleMoney += iUpgradeGold;
                     }
@@ -459,7 +458,7 @@ public class TalentNPC : MonoBehaviour {
                         GameRunningData.m_pIns.LevelLimit();
                         maxLevel.SetActiveRecursively(false);
                         levelNPC.Text = (GameRunningData.m_pIns.levelCow).ToString() + "  5";
-                        StatusTopBarControler s = statusBar.GetComponent<StatusTopBarControler>() as StatusTopBarControler;
+                        StatusTopBarControler s = statusBar.GetComponent<StatusTopBarControler>();
                         s.DisplayMoney();
                         DisplayUpgradeGold("Cow");
                     }
@@ -478,7 +477,7 @@ public class TalentNPC : MonoBehaviour {
                     GameRunningData.m_pIns.m_GlobleMoney -= iUpgradeGold;
                     if (GameRunningData.m_pIns.m_GlobleMoney < 0)
                     {
-                        PanelUIController p = panelUIController.GetComponent<PanelUIController>() as PanelUIController;
+                        PanelUIController p = panelUIController.GetComponent<PanelUIController>();
                         p.Invoke_OpenIAPPanel();
                         GameRunningData.m_pIns.m_GlobleMoney += iUpgradeGold;
                     }
@@ -488,7 +487,7 @@ public class TalentNPC : MonoBehaviour {
                         GameRunningData.m_pIns.LevelLimit();
                         maxLevel.SetActiveRecursively(false);
                         levelNPC.Text = (GameRunningData.m_pIns.levelLion).ToString() + "  5";
-                        StatusTopBarControler s = statusBar.GetComponent<StatusTopBarControler>() as StatusTopBarControler;
+                        StatusTopBarControler s = statusBar.GetComponent<StatusTopBarControler>();
                         s.DisplayMoney();
                         DisplayUpgradeGold("Lion");
                     }
@@ -509,7 +508,7 @@ public class TalentNPC : MonoBehaviour {
                     GameRunningData.m_pIns.m_GlobleMoney -= iUpgradeGold;
                     if (GameRunningData.m_pIns.m_GlobleMoney < 0)
                     {
-                        PanelUIController p = panelUIController.GetComponent<PanelUIController>() as PanelUIController;
+                        PanelUIController p = panelUIController.GetComponent<PanelUIController>();
                         p.Invoke_OpenIAPPanel();
                         GameRunningData.m_pIns.m_GlobleMoney += iUpgradeGold;
                     }
@@ -519,7 +518,7 @@ public class TalentNPC : MonoBehaviour {
                         GameRunningData.m_pIns.LevelLimit();
                         maxLevel.SetActiveRecursively(false);
                         levelNPC.Text = (GameRunningData.m_pIns.levelBear).ToString() + "  5";
-                        StatusTopBarControler s = statusBar.GetComponent<StatusTopBarControler>() as StatusTopBarControler;
+                        StatusTopBarControler s = statusBar.GetComponent<StatusTopBarControler>();
                         s.DisplayMoney();
                         DisplayUpgradeGold("Bear");
                     }
@@ -538,7 +537,7 @@ public class TalentNPC : MonoBehaviour {
                     GameRunningData.m_pIns.m_GlobleMoney -= iUpgradeGold;
                     if (GameRunningData.m_pIns.m_GlobleMoney < 0)
                     {
-                        PanelUIController p = panelUIController.GetComponent<PanelUIController>() as PanelUIController;
+                        PanelUIController p = panelUIController.GetComponent<PanelUIController>();
                         p.Invoke_OpenIAPPanel();
                         GameRunningData.m_pIns.m_GlobleMoney += iUpgradeGold;
                     }
@@ -548,7 +547,7 @@ public class TalentNPC : MonoBehaviour {
                         GameRunningData.m_pIns.LevelLimit();
                         maxLevel.SetActiveRecursively(false);
                         levelNPC.Text = (GameRunningData.m_pIns.levelSkunk).ToString() + "  5";
-                        StatusTopBarControler s = statusBar.GetComponent<StatusTopBarControler>() as StatusTopBarControler;
+                        StatusTopBarControler s = statusBar.GetComponent<StatusTopBarControler>();
                         s.DisplayMoney();
                         DisplayUpgradeGold("Skunk");
                     }
@@ -568,7 +567,7 @@ public class TalentNPC : MonoBehaviour {
                     GameRunningData.m_pIns.m_GlobleMoney -= iUpgradeGold;
                     if (GameRunningData.m_pIns.m_GlobleMoney < 0)
                     {
-                        PanelUIController p = panelUIController.GetComponent<PanelUIController>() as PanelUIController;
+                        PanelUIController p = panelUIController.GetComponent<PanelUIController>();
                         p.Invoke_OpenIAPPanel();
                         GameRunningData.m_pIns.m_GlobleMoney += iUpgradeGold;
                     }
@@ -578,7 +577,7 @@ public class TalentNPC : MonoBehaviour {
                         GameRunningData.m_pIns.LevelLimit();
                         maxLevel.SetActiveRecursively(false);
                         levelNPC.Text = (GameRunningData.m_pIns.levelElephant).ToString() + "  5";
-                        StatusTopBarControler s = statusBar.GetComponent<StatusTopBarControler>() as StatusTopBarControler;
+                        StatusTopBarControler s = statusBar.GetComponent<StatusTopBarControler>();
                         s.DisplayMoney();
                         DisplayUpgradeGold("Elephant");
                     }
@@ -596,13 +595,13 @@ public class TalentNPC : MonoBehaviour {
         if (GameRunningData.m_pIns.m_bTeachStopGame)
             return;
         // Flurry
-        FlurryCheckNPCUpgradeInfo(tempString);
+        FlurryCheckNPCUpgradeInfo(animalName);
     }
 
     //Compute the upgrade gold and update the GUI
-    public void DisplayUpgradeGold(string tempString)
+    public void DisplayUpgradeGold(string animalName)
     {
-        switch (tempString)
+        switch (animalName)
         {
             case "Dog":
                 if (GameRunningData.m_pIns.levelDog < 5)
@@ -809,9 +808,9 @@ public class TalentNPC : MonoBehaviour {
     }
 
     //Check the Lock
-    public void LockedJudge(string tempString)
+    public void LockedJudge(string animalName)
     {
-        switch (tempString)
+        switch (animalName)
         {
             case "Dog":
                 // Dog at level 3 unlocks three dependents, so locked[0..2] are cleared together.
@@ -918,9 +917,9 @@ public class TalentNPC : MonoBehaviour {
     /// Lights one pip per level reached and never clears a pip. Lowering a level, or reusing the
     /// component for another animal, leaves stale pips lit.
     /// </summary>
-    public void Circle(string tempString)
+    public void Circle(string animalName)
     {
-        switch (tempString)
+        switch (animalName)
         {
             // Dog's nine pips are lit three at a time for levels 1 to 3, so Dog levels 4 and 5 add
             // no pips.

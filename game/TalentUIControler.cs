@@ -435,13 +435,13 @@ public class TalentUIControler : MonoBehaviour {
 	// Judge which NPC has been invoked,		|
 	// and set the others beSelectedJudge false	|
 	
-	public void SelectNPCJudge(int itemp){
+	public void SelectNPCJudge(int selectedIndex){
 		for(int i=0;i<iTotalNumNPC;i++){
-			if(i != itemp){
+			if(i != selectedIndex){
 				beSelectedJudge[i] = false;
 			}
-			else if(i == itemp){
-				beSelectedJudge[itemp] = true;
+			else if(i == selectedIndex){
+				beSelectedJudge[selectedIndex] = true;
 			}
 		}
 		// This click sound plays on every selection, so picking a helper and then upgrading plays
@@ -464,13 +464,13 @@ public class TalentUIControler : MonoBehaviour {
 	// Judge which NPC has been invoked,		|
 	// and change the current status of NPC.	|
 	
-	public void SelectNPCStatusJudge(int itemp){
+	public void SelectNPCStatusJudge(int selectedIndex){
 		for(int i=0;i<iTotalNumNPC;i++){
-			if(i != itemp){
+			if(i != selectedIndex){
 				statusNPC[i].SetState(0);
 			}
-			else if(i == itemp){
-				statusNPC[itemp].SetState(1);
+			else if(i == selectedIndex){
+				statusNPC[selectedIndex].SetState(1);
 			}
 		}
 	}
@@ -493,10 +493,9 @@ public class TalentUIControler : MonoBehaviour {
 		levelNPCText[10].Text = GameRunningData.m_pIns.levelElephant.ToString()+"  5";
 
 		for(int i=0;i<11;i++){
-			TalentNPC tempNPC = groupNPC[i].GetComponent<TalentNPC>();			
 			// Start is called by hand so each TalentNPC reloads its data every time InitGame runs,
 			// not just once when Unity starts it.
-			tempNPC.Start();
+			groupNPC[i].GetComponent<TalentNPC>().Start();
 		}
 
 		attackInfoNeedinfo[0].SetActiveRecursively(true);

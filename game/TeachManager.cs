@@ -93,11 +93,11 @@ public class TeachManager : MonoBehaviour
 		// object tagged "Fence" with a Fence component.
 		if(!GameRunningData.m_pIns.m_bUnlock_NPC_TEACH_5 && useItemJudge == true)
 		{
-			GameObject fenceLife = GameObject.FindWithTag("Fence");
-			Fence Judge = fenceLife.GetComponent("Fence") as Fence;
+			GameObject fenceObject = GameObject.FindWithTag("Fence");
+			Fence fence = fenceObject.GetComponent("Fence") as Fence;
 			// TeachUseItem step 1 drops the fence to 100 HP. Any value above 100 therefore means
 			// the player has used the item to repair it.
-			if(Judge.m_HP > 100)
+			if(fence.m_HP > 100)
 			{
 				iUseItem = 2;
 				TeachUseItem();
@@ -818,13 +818,13 @@ public class TeachManager : MonoBehaviour
 		else if(iUseItem == 1)
 		{
 			TeachTipText[3].SetActiveRecursively(false);
-			GameObject fenceLife = GameObject.FindWithTag("Fence");
-			Fence Judge = fenceLife.GetComponent("Fence") as Fence;
+			GameObject fenceObject = GameObject.FindWithTag("Fence");
+			Fence fence = fenceObject.GetComponent("Fence") as Fence;
 			// The fence is set to 100 HP and its state recomputed, then it is forced to WEAK so it
 			// is shown as damaged. The HP > 100 check in Update depends on this exact value.
-			Judge.m_HP = 100;
-			Judge.ComputeState();
-			Judge.ChangeState(FENCE_STATE.WEAK);
+			fence.m_HP = 100;
+			fence.ComputeState();
+			fence.ChangeState(FENCE_STATE.WEAK);
 			ChangeSprite( "Finger", noneSprite);
 			ChangeSprite( "Arrow", noneSprite);
 			ChangeSprite( "Ractangle", noneSprite);

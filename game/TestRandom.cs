@@ -10,14 +10,14 @@ public class TestRandom : MonoBehaviour {
 		// Gets false on a second Start because the bag name already exists.
 		Common.m_ShuffleInt.CreateShuffleBag("RANDOM_ALL_POS", num);
 
-		int ga = Common.m_ShuffleInt.GetShuffle("RANDOM_ALL_POS");
+		int newPos = Common.m_ShuffleInt.GetShuffle("RANDOM_ALL_POS");
 
 
 		for(int i = 0; i <= 100; i++)
 		{
-			ga = Common.m_ShuffleInt.GetShuffle("RANDOM_ALL_POS");
+			newPos = Common.m_ShuffleInt.GetShuffle("RANDOM_ALL_POS");
 
-			Debug.Log(" getNewPos:  " + ga);
+			Debug.Log(" getNewPos:  " + newPos);
 		}
 	}
 	

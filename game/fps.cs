@@ -5,7 +5,7 @@ public class fps : MonoBehaviour
 {
 	private	BitmapFontTextRenderer	text;
 	private float 					time;
-	private int						c;
+	private int						frameCount;
 	
 	void Start () 
 	{
@@ -15,7 +15,7 @@ public class fps : MonoBehaviour
 	
 	void Update()
 	{
-		c++;
+		frameCount++;
 		
 		// Real time ignores Time.timeScale, so the counter keeps updating while paused. It shows
 		// frames counted in a window just over a second.
@@ -23,15 +23,15 @@ public class fps : MonoBehaviour
 		{
 			if(EnemyManager.m_pInstance != null)
 			{
-				text.text = "FPS:"+c.ToString()+", LiveEnemy:" + EnemyManager.m_pInstance.m_AliveEnemyList.Count;
+				text.text = "FPS:"+frameCount.ToString()+", LiveEnemy:" + EnemyManager.m_pInstance.m_AliveEnemyList.Count;
 			}
 			else
 			{
-				text.text = "FPS:"+c.ToString();
+				text.text = "FPS:"+frameCount.ToString();
 			}
 			
 			time = Time.realtimeSinceStartup;
-			c = 0;
+			frameCount = 0;
 		}
 	}
 }
