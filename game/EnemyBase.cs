@@ -113,8 +113,7 @@ public class EnemyBase : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// The life bar shows m_HP against m_BaseHP. Start changes m_HP but leaves m_BaseHP as it is,
-	/// so the ratio can move away from 1 at spawn (390/300 = 1.3 in survive wave 3).
+	/// The life bar shows m_HP against m_BaseHP, which Start sets to the HP the mode or level gives.
 	/// </summary>
 	public void SetCurrentHP(int HP)
 	{
@@ -579,6 +578,8 @@ public class EnemyBase : MonoBehaviour
                 m_HP -= (int)(0.25 * m_HP);
             }
 		}
+		// The life bar, the damage bands and percentage damage measure against the HP set here.
+		m_BaseHP = m_HP;
 		
 		// The enemy can't attack, and bosses get no life bar, until 0.5 s after spawn.
 		Invoke("NotifyCanAttackNow",0.5f);

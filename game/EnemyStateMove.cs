@@ -95,11 +95,11 @@ public class EnemyStateMove : EnemyStateBase
         float middlePosition = (rightPositionX + leftPositionX) / 2.0f;
         if (m_Enemy.transform.position.x > middlePosition)
         {
-            rightPositionX = middlePosition;
+            leftPositionX = middlePosition;
         }
         else
         {
-            leftPositionX = middlePosition;
+            rightPositionX = middlePosition;
         }
         Vector3 vecPos = new Vector3(Random.Range(leftPositionX, rightPositionX), Random.Range(enemyAttackRangeNear, enemyAttackRangeFar), 0.0f);
 

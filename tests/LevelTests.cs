@@ -150,6 +150,26 @@ public class LevelTests
 	}
 
 	[Fact]
+	public void AnEarlyLevelsBossHasAFullLifeBarAndItsConfusedWalkKeepsToItsHalf()
+	{
+		Session s = Demo();
+		PlayWithDog(s);
+		float middle = (EnemyManager.m_pInstance.GetLeftWallPositionX() + EnemyManager.m_pInstance.GetRightWallPositionX()) / 2;
+		EnemyBase boss = Spawn(ENEMY_TYPE.ENEMY_QUEEN, middle + 60, 300);
+		TapCard(s);
+		s.Run("wait 0.6");
+		// Level 1 halves the queen's 2000 HP; a hit of a tenth leaves nine tenths of the bar.
+		Hit(boss, boss.m_HP / 10);
+		s.Run("wait 0.1");
+		Assert.Equal(0.9f, ((LifeBar)Object.FindObjectOfType(typeof(LifeBar))).lifeBarColorTransform.localScale.x, 2);
+		for (int i = 0; i < 20; i++)
+		{
+			s.Run("wait 0.5");
+			Assert.True(boss.transform.position.x >= middle, "the queen stays right of the middle: " + boss.transform.position.x);
+		}
+	}
+
+	[Fact]
 	public void DropsFollowTheShuffleBagOneRoundAtATime()
 	{
 		Session s = Demo();
